@@ -1,0 +1,11 @@
+using UnityEngine;
+using Boo.Lang;
+
+[System.Serializable]
+public class highwater : MonoBehaviour {
+    public virtual void Awake()
+    {
+		// High water is removed at load on mobile only.
+		if(mpmaster.mobile) Destroy(gameObject);
+    }
+}

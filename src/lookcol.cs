@@ -1,0 +1,24 @@
+using UnityEngine;
+[System.Serializable]
+public class lookcol : MonoBehaviour 
+{
+	public robolook robolook;
+	public void  OnTriggerEnter( Collider other  )
+	{
+		// Turns the robot north on entry and on every physics step while the player stays inside.
+		if(other.gameObject.tag=="Player")
+		
+		{
+			this.robolook.north();
+		}
+	}
+
+		public void  OnTriggerStay( Collider other  )
+	{
+		if(other.gameObject.tag=="Player")
+		{
+			this.robolook.north();
+		}
+
+	}
+}

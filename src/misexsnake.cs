@@ -1,0 +1,54 @@
+using System;
+using Boo.Lang;
+
+[System.Serializable]
+public class misexsnake : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.GameObject xplo;
+
+	public bool arm;
+
+	public bool once;
+
+	public misexsnake()
+	{
+	}
+
+	public virtual System.Collections.IEnumerator Start()
+	{
+		// The object is destroyed 5 seconds after spawning whether or not it hits anything.
+		UnityEngine.Object.Destroy(this.gameObject, (float)5);
+		// Mines touched during the first quarter second are ignored, so the missile cannot
+		// detonate right at launch.
+		yield return new UnityEngine.WaitForSeconds(0.2500000f);
+		this.arm = true;
+		yield break;
+	}
+
+	public virtual void OnTriggerEnter(UnityEngine.Collider other)
+	{
+		bool isTrue = true;
+		if (this.arm == isTrue && other.gameObject.tag == "mine")
+		{
+			this.once = true;
+			UnityEngine.Object.Instantiate(this.xplo, this.transform.position, this.transform.rotation);
+			// Destruction waits four frames after the explosion spawns.
+			StartCoroutine_Auto(this.destro());
+		}
+		return;
+	}
+
+	public virtual System.Collections.IEnumerator destro()
+	{
+		yield return null;
+		yield return null;
+		yield return null;
+		yield return null;
+		UnityEngine.Object.Destroy(this.gameObject);
+		yield break;
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,174 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+[System.Serializable]
+public class navmeshdragonsp2 : MonoBehaviour
+{
+	public UnityEngine.NavMeshAgent agent;
+
+	public UnityEngine.GameObject target;
+
+	public Transform myt;
+
+	public int randy;
+
+	public bool once;
+
+	public string taggy;
+
+	public float dda;
+
+	public float ddb;
+
+	public bool able;
+
+	public bool die;
+
+	public botmine botmine;
+
+	public int tt;
+
+	public Transform reset;
+
+	public UnityEngine.GameObject drag;
+
+	public UnityEngine.GameObject torchaa;
+
+	public bool idle;
+
+	public bool fire;
+
+	public UnityEngine.ParticleSystem fire1;
+
+	public UnityEngine.ParticleSystem fire2;
+
+	public float dist;
+
+	public float lowspeed;
+
+	public float highspeed;
+
+	public GameObject firecol;
+
+	public navmeshdragonsp2()
+	{
+	}
+
+	public virtual void Awake()
+	{
+		// Clips are slowed once in Awake; drag must be assigned before then.
+		this.drag.animation["fly"].speed = 0.7500000f;
+		this.drag.animation["idle"].speed = 0.7500000f;
+		this.drag.animation["fire"].speed = 0.8000000f;
+		return;
+	}
+
+	public virtual void Start()
+	{
+		this.able = true;
+		this.target = UnityEngine.GameObject.FindWithTag("target");
+		if (spmaster.level == 3)
+		{
+			this.target = UnityEngine.GameObject.FindWithTag("Player");
+		}
+		this.myt = this.transform;
+		this.reset = this.transform;
+		this.agent = this.gameObject.GetComponent<NavMeshAgent>();
+		this.randy = UnityEngine.Random.Range(-200, 200);
+		this.taggy = this.gameObject.tag;
+		StartCoroutine_Auto(this.checkit());
+		return;
+	}
+
+	public virtual void FixedUpdate()
+	{
+		if (!this.idle && !this.fire)
+		{
+			this.drag.animation.CrossFade("fly");
+		}
+		if (this.idle && !this.fire)
+		{
+			this.drag.animation.CrossFade("idle");
+		}
+		if (this.fire)
+		{
+			this.drag.animation.CrossFade("fire");
+		}
+		if (this.able)
+		{
+			this.agent.destination = this.target.transform.position;
+		}
+		return;
+	}
+
+	public virtual void loopy()
+	{
+		StartCoroutine_Auto(this.checkit());
+		return;
+	}
+
+	public virtual System.Collections.IEnumerator killplane()
+	{
+		yield return new UnityEngine.WaitForSeconds(2);
+		if (this.firecol.gameObject.tag == "enemymissile")
+		{
+		}
+		yield return new UnityEngine.WaitForSeconds(4);
+		if (this.firecol.gameObject.tag == "Untagged")
+		{
+		}
+		yield break;
+	}
+
+	public virtual System.Collections.IEnumerator checkit()
+	{
+		UnityEngine.MonoBehaviour.print("check");
+		this.dist = UnityEngine.Vector3.Distance(this.target.transform.position, this.transform.position);
+		// Within 450 units the dragon breathes fire and starts killplane; beyond 900 it idles.
+		if (!(this.dist > (float)450))
+		{
+			UnityEngine.MonoBehaviour.print("fire!!!!!");
+			this.fire = true;
+			this.fire1.Play();
+			this.fire2.Play();
+			this.torchaa.audio.Play();
+			// A new killplane runs on every firing cycle and lasts 6 seconds, less than the 10
+			// second cycle.
+			StartCoroutine_Auto(this.killplane());
+		}
+		if (!(this.dist <= (float)900))
+		{
+			this.idle = true;
+		}
+		UnityEngine.MonoBehaviour.print("drag slow");
+		// Speed drops for the 7 second attack phase and recovers afterward.
+		this.agent.speed = this.lowspeed;
+		yield return new UnityEngine.WaitForSeconds(7);
+		this.audio.Play();
+		if (this.fire)
+		{
+			this.fire1.Stop();
+			this.fire2.Stop();
+		}
+		this.idle = false;
+		this.fire = false;
+		this.agent.speed = this.highspeed;
+		// This dragon waits 3 seconds before repeating, so each cycle is 10 seconds: 7 plus 3.
+		yield return new UnityEngine.WaitForSeconds(3);
+		// Each cycle starts the next one until the object is destroyed.
+		this.loopy();
+		yield break;
+	}
+
+	public virtual System.Collections.IEnumerator destro()
+	{
+		yield return null;
+		UnityEngine.Object.Destroy(this.gameObject);
+		yield break;
+	}
+
+	public virtual void Main()
+	{
+	}
+}
