@@ -1,0 +1,110 @@
+// Stand-in for Unity 4's value types, assets and yield instructions that the scripts pass around.
+using System;
+
+namespace UnityEngine
+{
+	public struct Vector3
+	{
+		public float x;
+		public float y;
+		public float z;
+
+		public Vector3(float x, float y, float z)
+		{
+			this.x = x;
+			this.y = y;
+			this.z = z;
+		}
+
+		public static Vector3 operator +(Vector3 a, Vector3 b)
+		{
+			return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
+		}
+
+		public static Vector3 operator -(Vector3 a, Vector3 b)
+		{
+			return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
+		}
+
+		public static float Distance(Vector3 a, Vector3 b)
+		{
+			Vector3 d = a - b;
+			return (float)Math.Sqrt(d.x * d.x + d.y * d.y + d.z * d.z);
+		}
+
+		/// <summary>
+		/// t is clamped to 0..1, so any t past 1 lands on b.
+		/// </summary>
+		public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
+		{
+			t = Math.Clamp(t, 0, 1);
+			return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
+		}
+
+		public override string ToString()
+		{
+			return "(" + x + ", " + y + ", " + z + ")";
+		}
+	}
+
+	/// <summary>
+	/// A rotation kept as the Euler angles it stands for.
+	/// </summary>
+	public struct Quaternion
+	{
+		public Vector3 eulerAngles;
+	}
+
+	public struct Rect
+	{
+		public float x;
+		public float y;
+		public float width;
+		public float height;
+
+		public Rect(float x, float y, float width, float height)
+		{
+			this.x = x;
+			this.y = y;
+			this.width = width;
+			this.height = height;
+		}
+	}
+
+	public class Material : Object
+	{
+	}
+
+	public class Texture : Object
+	{
+	}
+
+	public sealed class Coroutine
+	{
+	}
+
+	public sealed class WaitForSeconds
+	{
+		internal float seconds;
+
+		public WaitForSeconds(float seconds)
+		{
+			this.seconds = seconds;
+		}
+	}
+
+	/// <summary>
+	/// No network: a request only keeps its address, and the last one made is kept for the host.
+	/// </summary>
+	public sealed class WWW
+	{
+		public static string lastUrl;
+		public string url;
+
+		public WWW(string url)
+		{
+			this.url = url;
+			lastUrl = url;
+		}
+	}
+}
