@@ -34,6 +34,8 @@ namespace UnityEngine
 		static List<Routine> routines = new List<Routine>();
 		static string click;
 		static int frame;
+		// Between frames, frame already counts the next one.
+		static bool inFrame;
 
 		/// <summary>
 		/// An empty scene at time 0, with the screen, preferences and records of the stand-in cleared.
@@ -47,6 +49,7 @@ namespace UnityEngine
 			routines.Clear();
 			click = null;
 			frame = 0;
+			inFrame = false;
 			Time.time = 0;
 			Screen.width = 1024;
 			Screen.height = 768;
@@ -78,6 +81,7 @@ namespace UnityEngine
 		/// </summary>
 		public static void Frame()
 		{
+			inFrame = true;
 			List<MonoBehaviour> born = new List<MonoBehaviour>(fresh);
 			fresh.Clear();
 			foreach (string message in new[] { "Awake", "Main", "Start" })
@@ -111,6 +115,7 @@ namespace UnityEngine
 				destroys.Remove(destroy);
 				Remove(destroy.Key);
 			}
+			inFrame = false;
 			frame++;
 			Time.time = frame * Time.deltaTime;
 		}
@@ -152,7 +157,7 @@ namespace UnityEngine
 				return;
 			}
 			WaitForSeconds wait = routine.body.Current as WaitForSeconds;
-			routine.frame = frame + 1;
+			routine.frame = inFrame ? frame + 1 : frame;
 			routine.time = wait == null ? 0 : Time.time + wait.seconds;
 		}
 
