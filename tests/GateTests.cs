@@ -5,9 +5,7 @@ public class GateTests : SceneTest
 {
 	static GameObject Gate<T>() where T : Component
 	{
-		GameObject gate = new GameObject("gate");
-		gate.AddComponent<AudioSource>();
-		gate.AddComponent<T>();
+		GameObject gate = WithSound<T>("gate");
 		Engine.Frame();
 		return gate;
 	}

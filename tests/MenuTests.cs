@@ -3,21 +3,13 @@ using Xunit;
 
 public class MenuTests : SceneTest
 {
-	static GameObject Menu<T>() where T : Component
-	{
-		GameObject menu = new GameObject("menu");
-		menu.AddComponent<AudioSource>();
-		menu.AddComponent<T>();
-		return menu;
-	}
-
 	[Fact]
 	public void DesktopMenuMouseLoadsTheDemoMenuASecondLater()
 	{
 		Screen.width = 1280;
 		Screen.height = 720;
 		new GameObject("master").AddComponent<mpmaster>();
-		GameObject menu = Menu<kbmousesingleplayer>();
+		GameObject menu = WithSound<kbmousesingleplayer>("menu");
 		Engine.Frame();
 		Assert.Equal("169", mpmaster.camaspect);
 		Assert.Equal(0.22f, menu.GetComponent<kbmousesingleplayer>().x2);
@@ -37,7 +29,7 @@ public class MenuTests : SceneTest
 	public void DesktopMenuStoresTogglesOpensTheVotePageAndLoadsOnce()
 	{
 		new GameObject("master").AddComponent<mpmaster>();
-		GameObject menu = Menu<kbmousesingleplayer>();
+		GameObject menu = WithSound<kbmousesingleplayer>("menu");
 		menu.GetComponent<kbmousesingleplayer>().click = new Texture { name = "vote" };
 		Engine.Frame();
 		Assert.Equal("43", mpmaster.camaspect);
@@ -66,7 +58,7 @@ public class MenuTests : SceneTest
 	{
 		mpmaster.demo = true;
 		mpmaster.fullscreen = true;
-		Menu<kbmousesingleplayer>();
+		WithSound<kbmousesingleplayer>("menu");
 		Engine.Frame();
 		Engine.Click("Full Screen");
 		Engine.Frame();
@@ -80,7 +72,7 @@ public class MenuTests : SceneTest
 	[Fact]
 	public void MobileMenuTakesButtonMessagesAndLoadsOnce()
 	{
-		GameObject menu = Menu<kbmousesingleplayer2>();
+		GameObject menu = WithSound<kbmousesingleplayer2>("menu");
 		Engine.Frame();
 		Engine.Click("Invert Y Axis");
 		menu.SendMessage("vote");
@@ -104,7 +96,7 @@ public class MenuTests : SceneTest
 	{
 		spmaster.score = 40;
 		mpmaster.camaspect = "169";
-		GameObject menu = Menu<mpmenu2>();
+		GameObject menu = WithSound<mpmenu2>("menu");
 		Engine.Frame();
 		Assert.Equal(0, spmaster.score);
 		Assert.Equal(0.705f, menu.GetComponent<mpmenu2>().x3);
@@ -130,7 +122,7 @@ public class MenuTests : SceneTest
 	public void DemoMultiplayerMenuDrawsFullScreenButDoesNotStoreIt()
 	{
 		mpmaster.demo = true;
-		Menu<mpmenu2>();
+		WithSound<mpmenu2>("menu");
 		Engine.Frame();
 		Engine.Click("Full Screen");
 		Engine.Frame();

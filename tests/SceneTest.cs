@@ -30,4 +30,15 @@ public abstract class SceneTest
 	{
 		return new GameObject(tag) { tag = tag }.AddComponent<Collider>();
 	}
+
+	/// <summary>
+	/// A menu or gate: the script and the sound it plays.
+	/// </summary>
+	protected static GameObject WithSound<T>(string name) where T : Component
+	{
+		GameObject gameObject = new GameObject(name);
+		gameObject.AddComponent<AudioSource>();
+		gameObject.AddComponent<T>();
+		return gameObject;
+	}
 }
