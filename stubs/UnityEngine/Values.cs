@@ -40,11 +40,6 @@ namespace UnityEngine
 			t = Math.Clamp(t, 0, 1);
 			return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
 		}
-
-		public override string ToString()
-		{
-			return "(" + x + ", " + y + ", " + z + ")";
-		}
 	}
 
 	/// <summary>
