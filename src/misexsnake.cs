@@ -28,7 +28,7 @@ public class misexsnake : UnityEngine.MonoBehaviour
 	public virtual void OnTriggerEnter(UnityEngine.Collider other)
 	{
 		bool isTrue = true;
-		if (this.arm == isTrue && other.gameObject.tag == "mine")
+		if (this.arm == isTrue && !this.once && other.gameObject.tag == "mine")
 		{
 			this.once = true;
 			UnityEngine.Object.Instantiate(this.xplo, this.transform.position, this.transform.rotation);
