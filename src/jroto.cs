@@ -13,9 +13,10 @@ public class jroto : MonoBehaviour
 	
 	public virtual void  Update()
 	{
-		// Time.time quickly passes 1, so this snaps straight onto the target after the first
-		// second.
+		// Time.time quickly passes 1, so this snaps straight onto the target's position and
+		// rotation after the first second.
 		transform.position = Vector3.Lerp(transform.position,go.transform.position,Time.time);
+		transform.rotation = Quaternion.Lerp(transform.rotation,go.transform.rotation,Time.time);
 	}
 		
 }

@@ -48,6 +48,23 @@ namespace UnityEngine
 	public struct Quaternion
 	{
 		public Vector3 eulerAngles;
+
+		/// <summary>
+		/// Turns each angle the short way round; t is clamped to 0..1, so any t past 1 lands on b.
+		/// </summary>
+		public static Quaternion Lerp(Quaternion a, Quaternion b, float t)
+		{
+			t = Math.Clamp(t, 0, 1);
+			Vector3 from = a.eulerAngles;
+			Vector3 to = b.eulerAngles;
+			return new Quaternion { eulerAngles = new Vector3(Turn(from.x, to.x, t), Turn(from.y, to.y, t), Turn(from.z, to.z, t)) };
+		}
+
+		static float Turn(float from, float to, float t)
+		{
+			float shortest = ((to - from) % 360 + 540) % 360 - 180;
+			return ((from + shortest * t) % 360 + 360) % 360;
+		}
 	}
 
 	public struct Rect
