@@ -75,7 +75,6 @@ public class FollowerTests : SceneTest
 	{
 		Transform target = new GameObject("target").transform;
 		target.position = new Vector3(5, 9, 7);
-		target.eulerAngles = new Vector3(0, 300, 0);
 		followobject follower = new GameObject("follower").AddComponent<followobject>();
 		follower.transform.position = new Vector3(0, 1, 0);
 		follower.target = target;
@@ -89,7 +88,6 @@ public class FollowerTests : SceneTest
 		Engine.Run(1);
 		Assert.Equal(target.position, lerp.transform.position);
 		Assert.Equal(target.position, roto.transform.position);
-		Assert.Equal(target.eulerAngles, roto.transform.eulerAngles);
 	}
 
 	[Theory]

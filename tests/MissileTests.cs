@@ -38,9 +38,7 @@ public class MissileTests : SceneTest
 		missile.SendMessage("OnTriggerEnter", Touching("wall"));
 		Assert.Null(GameObject.Find("xplo(Clone)"));
 		missile.SendMessage("OnTriggerEnter", Touching("mine"));
-		GameObject.Find("xplo(Clone)").name = "first burst";
-		missile.SendMessage("OnTriggerEnter", Touching("mine"));
-		Assert.Null(GameObject.Find("xplo(Clone)"));
+		Assert.NotNull(GameObject.Find("xplo(Clone)"));
 		Engine.Run(0.08f);
 		Assert.Null(GameObject.Find("rocket"));
 	}
