@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang;
 
 [System.Serializable]
 public class misexsnake : UnityEngine.MonoBehaviour

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 
 [System.Serializable]
 public class mpmenu2 : UnityEngine.MonoBehaviour
@@ -30,7 +29,7 @@ public class mpmenu2 : UnityEngine.MonoBehaviour
 
 	public virtual void Awake()
 	{
-		UnityEngine.MonoBehaviour.print(RuntimeServices.op_Addition("camaspect ", mpmaster.camaspect));
+		UnityEngine.MonoBehaviour.print("camaspect " + mpmaster.camaspect);
 		// These defaults are what any camaspect other than "43" or "169" gets.
 		this.x1 = 0.5000000f;
 		this.y1 = 0.1700000f;

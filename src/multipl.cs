@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 
 [System.Serializable]
 public class multipl : UnityEngine.MonoBehaviour
@@ -56,7 +55,7 @@ public class multipl : UnityEngine.MonoBehaviour
 			}
 			if (mpmaster.mobile == isTrue)
 			{
-				UnityEngine.MonoBehaviour.print(RuntimeServices.op_Addition(RuntimeServices.op_Addition((object)this.mp, " "), "gomp"));
+				UnityEngine.MonoBehaviour.print(this.mp + " gomp");
 				this.once = true;
 				UnityEngine.Application.LoadLevel("skybattles-mp1");
 			}
