@@ -32,7 +32,7 @@ public class misexsnake : UnityEngine.MonoBehaviour
 			this.once = true;
 			UnityEngine.Object.Instantiate(this.xplo, this.transform.position, this.transform.rotation);
 			// Destruction waits four frames after the explosion spawns.
-			StartCoroutine_Auto(this.destro());
+			StartCoroutine(this.destro());
 		}
 		return;
 	}

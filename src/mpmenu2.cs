@@ -79,14 +79,14 @@ public class mpmenu2 : UnityEngine.MonoBehaviour
 	{
 		UnityEngine.Debug.Log("Clicked the button with text");
 		mpmaster.mouse = true;
-		StartCoroutine_Auto(this.loady());
+		StartCoroutine(this.loady());
 		return;
 	}
 
 	public virtual void keyboard()
 	{
 		mpmaster.mouse = false;
-		StartCoroutine_Auto(this.loady());
+		StartCoroutine(this.loady());
 		return;
 	}
 

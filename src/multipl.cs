@@ -70,7 +70,7 @@ public class multipl : UnityEngine.MonoBehaviour
 			// Setting mp before starting the coroutine sends the player toward the multiplayer
 			// path.
 			this.mp = true;
-			StartCoroutine_Auto(this.loady());
+			StartCoroutine(this.loady());
 			// The touching player object is destroyed right away, before the level load runs.
 			UnityEngine.Object.Destroy(other.gameObject);
 		}

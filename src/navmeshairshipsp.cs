@@ -100,7 +100,7 @@ public class navmeshairshipsp : MonoBehaviour
 		if (this.die)
 		{
 			this.die = false;
-			StartCoroutine_Auto(this.destro());
+			StartCoroutine(this.destro());
 		}
 		return;
 	}

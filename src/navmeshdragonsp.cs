@@ -72,7 +72,7 @@ public class navmeshdragonsp : MonoBehaviour
 		this.agent = this.gameObject.GetComponent<NavMeshAgent>();
 		this.randy = UnityEngine.Random.Range(-200, 200);
 		this.taggy = this.gameObject.tag;
-		StartCoroutine_Auto(this.checkit());
+		StartCoroutine(this.checkit());
 		return;
 	}
 
@@ -102,7 +102,7 @@ public class navmeshdragonsp : MonoBehaviour
 
 	public virtual void loopy()
 	{
-		StartCoroutine_Auto(this.checkit());
+		StartCoroutine(this.checkit());
 		return;
 	}
 

@@ -77,7 +77,7 @@ public class navmeshdragonsp2 : MonoBehaviour
 		this.agent = this.gameObject.GetComponent<NavMeshAgent>();
 		this.randy = UnityEngine.Random.Range(-200, 200);
 		this.taggy = this.gameObject.tag;
-		StartCoroutine_Auto(this.checkit());
+		StartCoroutine(this.checkit());
 		return;
 	}
 
@@ -104,7 +104,7 @@ public class navmeshdragonsp2 : MonoBehaviour
 
 	public virtual void loopy()
 	{
-		StartCoroutine_Auto(this.checkit());
+		StartCoroutine(this.checkit());
 		return;
 	}
 
@@ -135,7 +135,7 @@ public class navmeshdragonsp2 : MonoBehaviour
 			this.torchaa.audio.Play();
 			// A new killplane runs on every firing cycle and lasts 6 seconds, less than the 10
 			// second cycle.
-			StartCoroutine_Auto(this.killplane());
+			StartCoroutine(this.killplane());
 		}
 		if (!(this.dist <= (float)900))
 		{

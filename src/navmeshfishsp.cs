@@ -71,7 +71,7 @@ public class navmeshfishsp : MonoBehaviour
 		this.agent = this.gameObject.GetComponent<NavMeshAgent>();
 		this.randy = UnityEngine.Random.Range(-200, 200);
 		this.taggy = this.gameObject.tag;
-		StartCoroutine_Auto(this.checkit());
+		StartCoroutine(this.checkit());
 		return;
 	}
 
@@ -86,7 +86,7 @@ public class navmeshfishsp : MonoBehaviour
 
 	public virtual void loopy()
 	{
-		StartCoroutine_Auto(this.checkit());
+		StartCoroutine(this.checkit());
 		return;
 	}
 

@@ -93,7 +93,7 @@ public class navmeshheli : MonoBehaviour
 		if (this.die)
 		{
 			this.die = false;
-			StartCoroutine_Auto(this.destro());
+			StartCoroutine(this.destro());
 		}
 		return;
 	}

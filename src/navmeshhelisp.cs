@@ -99,7 +99,7 @@ public class navmeshhelisp : MonoBehaviour
 		if (this.die)
 		{
 			this.die = false;
-			StartCoroutine_Auto(this.destro());
+			StartCoroutine(this.destro());
 		}
 		return;
 	}

@@ -40,11 +40,6 @@ namespace UnityEngine
 			return Engine.StartCoroutine(this, routine);
 		}
 
-		public Coroutine StartCoroutine_Auto(IEnumerator routine)
-		{
-			return Engine.StartCoroutine(this, routine);
-		}
-
 		public void Invoke(string methodName, float time)
 		{
 			Engine.invokes.Add(new Engine.Call { owner = this, method = methodName, time = Time.time + time, rate = -1 });
