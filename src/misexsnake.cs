@@ -1,9 +1,10 @@
-using System;
+using UnityEngine;
+using System.Collections;
 
 [System.Serializable]
-public class misexsnake : UnityEngine.MonoBehaviour
+public class misexsnake : MonoBehaviour
 {
-	public UnityEngine.GameObject xplo;
+	public GameObject xplo;
 
 	public bool arm;
 
@@ -13,37 +14,37 @@ public class misexsnake : UnityEngine.MonoBehaviour
 	{
 	}
 
-	public virtual System.Collections.IEnumerator Start()
+	public virtual IEnumerator Start()
 	{
 		// The object is destroyed 5 seconds after spawning whether or not it hits anything.
-		UnityEngine.Object.Destroy(this.gameObject, (float)5);
+		Destroy(this.gameObject, (float)5);
 		// Mines touched during the first quarter second are ignored, so the missile cannot
 		// detonate right at launch.
-		yield return new UnityEngine.WaitForSeconds(0.2500000f);
+		yield return new WaitForSeconds(0.2500000f);
 		this.arm = true;
 		yield break;
 	}
 
-	public virtual void OnTriggerEnter(UnityEngine.Collider other)
+	public virtual void OnTriggerEnter(Collider other)
 	{
 		bool isTrue = true;
 		if (this.arm == isTrue && !this.once && other.gameObject.tag == "mine")
 		{
 			this.once = true;
-			UnityEngine.Object.Instantiate(this.xplo, this.transform.position, this.transform.rotation);
+			Instantiate(this.xplo, this.transform.position, this.transform.rotation);
 			// Destruction waits four frames after the explosion spawns.
 			StartCoroutine(this.destro());
 		}
 		return;
 	}
 
-	public virtual System.Collections.IEnumerator destro()
+	public virtual IEnumerator destro()
 	{
 		yield return null;
 		yield return null;
 		yield return null;
 		yield return null;
-		UnityEngine.Object.Destroy(this.gameObject);
+		Destroy(this.gameObject);
 		yield break;
 	}
 

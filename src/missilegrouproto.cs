@@ -1,9 +1,9 @@
-using System;
+using UnityEngine;
 
 [System.Serializable]
-public class missilegrouproto : UnityEngine.MonoBehaviour
+public class missilegrouproto : MonoBehaviour
 {
-	public UnityEngine.GameObject roto;
+	public GameObject roto;
 
 	public missilegrouproto()
 	{
@@ -12,13 +12,13 @@ public class missilegrouproto : UnityEngine.MonoBehaviour
 	public virtual void Awake()
 	{
 		// Requires an object named "pf-fish sp" in the scene, or reading its transform throws.
-		this.roto = UnityEngine.GameObject.Find("pf-fish sp");
+		this.roto = GameObject.Find("pf-fish sp");
 		float yaw = this.roto.transform.eulerAngles.y;
-		UnityEngine.Vector3 angles = this.transform.eulerAngles;
+		Vector3 angles = this.transform.eulerAngles;
 		float newYaw;
 		// Only yaw is copied; this object keeps its own pitch and roll.
 		angles.y = newYaw = yaw;
-		UnityEngine.Vector3 newAngles;
+		Vector3 newAngles;
 		this.transform.eulerAngles = newAngles = angles;
 		return;
 	}

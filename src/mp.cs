@@ -1,7 +1,7 @@
-using System;
+using UnityEngine;
 
 [System.Serializable]
-public class mp : UnityEngine.MonoBehaviour
+public class mp : MonoBehaviour
 {
 	public bool once;
 
@@ -11,11 +11,11 @@ public class mp : UnityEngine.MonoBehaviour
 	{
 	}
 
-	public virtual void OnTriggerEnter(UnityEngine.Collider other)
+	public virtual void OnTriggerEnter(Collider other)
 	{
 		if (other.gameObject.tag == "Player")
 		{
-			UnityEngine.MonoBehaviour.print("mp");
+			print("mp");
 			this.loady();
 		}
 		return;

@@ -1,7 +1,8 @@
-using System;
+using UnityEngine;
+using System.Collections;
 
 [System.Serializable]
-public class mpmenu2 : UnityEngine.MonoBehaviour
+public class mpmenu2 : MonoBehaviour
 {
 	public bool once;
 
@@ -9,7 +10,7 @@ public class mpmenu2 : UnityEngine.MonoBehaviour
 
 	public bool togglescreen;
 
-	public UnityEngine.Texture click;
+	public Texture click;
 
 	public float x1;
 
@@ -29,7 +30,7 @@ public class mpmenu2 : UnityEngine.MonoBehaviour
 
 	public virtual void Awake()
 	{
-		UnityEngine.MonoBehaviour.print("camaspect " + mpmaster.camaspect);
+		print("camaspect " + mpmaster.camaspect);
 		// These defaults are what any camaspect other than "43" or "169" gets.
 		this.x1 = 0.5000000f;
 		this.y1 = 0.1700000f;
@@ -56,7 +57,7 @@ public class mpmenu2 : UnityEngine.MonoBehaviour
 		}
 		spmaster.score = 0;
 		mpmaster.mouse = false;
-		UnityEngine.Screen.showCursor = true;
+		Screen.showCursor = true;
 		return;
 	}
 
@@ -64,8 +65,8 @@ public class mpmenu2 : UnityEngine.MonoBehaviour
 	{
 		// Positions are fractions of the screen size, so with x1 0.5 on a 1280 wide screen the
 		// toggle starts at 640 pixels.
-		this.toggleTxt = UnityEngine.GUI.Toggle(new UnityEngine.Rect(UnityEngine.Screen.width * this.x1, UnityEngine.Screen.height * this.y2, 100.0000f, 33.00000f), this.toggleTxt, " Invert Y Axis");
-		this.togglescreen = UnityEngine.GUI.Toggle(new UnityEngine.Rect(UnityEngine.Screen.width * this.x1, UnityEngine.Screen.height * 0.8500000f, 100.0000f, 66.00000f), this.togglescreen, " Full Screen");
+		this.toggleTxt = GUI.Toggle(new Rect(Screen.width * this.x1, Screen.height * this.y2, 100.0000f, 33.00000f), this.toggleTxt, " Invert Y Axis");
+		this.togglescreen = GUI.Toggle(new Rect(Screen.width * this.x1, Screen.height * 0.8500000f, 100.0000f, 66.00000f), this.togglescreen, " Full Screen");
 		mpmaster.inverty = this.toggleTxt;
 		// In demo mode the full screen toggle is shown but never stored.
 		if (!mpmaster.demo)
@@ -77,7 +78,7 @@ public class mpmenu2 : UnityEngine.MonoBehaviour
 
 	public virtual void mouse()
 	{
-		UnityEngine.Debug.Log("Clicked the button with text");
+		Debug.Log("Clicked the button with text");
 		mpmaster.mouse = true;
 		StartCoroutine(this.loady());
 		return;
@@ -90,7 +91,7 @@ public class mpmenu2 : UnityEngine.MonoBehaviour
 		return;
 	}
 
-	public virtual System.Collections.IEnumerator loady()
+	public virtual IEnumerator loady()
 	{
 		// The once flag stops a second mouse or keyboard call from replaying audio and loading the
 		// level twice.
@@ -99,12 +100,12 @@ public class mpmenu2 : UnityEngine.MonoBehaviour
 			this.once = true;
 			if (!mpmaster.demo)
 			{
-				UnityEngine.Screen.fullScreen = mpmaster.fullscreen;
+				Screen.fullScreen = mpmaster.fullscreen;
 			}
 			this.audio.Play();
 			// The one second wait lets the click sound play before the level loads.
-			yield return new UnityEngine.WaitForSeconds((float)1);
-			UnityEngine.Application.LoadLevel("skybattles-mp1");
+			yield return new WaitForSeconds((float)1);
+			Application.LoadLevel("skybattles-mp1");
 		}
 		yield break;
 	}

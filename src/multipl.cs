@@ -1,7 +1,8 @@
-using System;
+using UnityEngine;
+using System.Collections;
 
 [System.Serializable]
-public class multipl : UnityEngine.MonoBehaviour
+public class multipl : MonoBehaviour
 {
 	public bool once;
 
@@ -21,16 +22,16 @@ public class multipl : UnityEngine.MonoBehaviour
 	{
 	}
 
-	public virtual System.Collections.IEnumerator loady()
+	public virtual IEnumerator loady()
 	{
 		bool isTrue = true;
-		UnityEngine.Screen.showCursor = false;
+		Screen.showCursor = false;
 		this.audio.Play();
 		// The request is started but its result is never read.
 		string url = "http://www.skygames.example/demopcmp.txt";
-		UnityEngine.WWW guiwww = new UnityEngine.WWW(url);
+		WWW guiwww = new WWW(url);
 		// Waits half a second after the sound starts before changing scene.
-		yield return new UnityEngine.WaitForSeconds(0.5000000f);
+		yield return new WaitForSeconds(0.5000000f);
 		// Both flags pick the scene: with mp false it loads a demo menu, keyboard or mobile; with
 		// mp true it loads the full menu or, on mobile, the multiplayer level.
 		if (!this.mp)
@@ -38,12 +39,12 @@ public class multipl : UnityEngine.MonoBehaviour
 			if (!mpmaster.mobile)
 			{
 				this.once = true;
-				UnityEngine.Application.LoadLevel("menukbmousedemo");
+				Application.LoadLevel("menukbmousedemo");
 			}
 			if (mpmaster.mobile)
 			{
 				this.once = true;
-				UnityEngine.Application.LoadLevel("menudemo");
+				Application.LoadLevel("menudemo");
 			}
 		}
 		if (this.mp == isTrue)
@@ -51,19 +52,19 @@ public class multipl : UnityEngine.MonoBehaviour
 			if (!mpmaster.mobile)
 			{
 				this.once = true;
-				UnityEngine.Application.LoadLevel("menu");
+				Application.LoadLevel("menu");
 			}
 			if (mpmaster.mobile == isTrue)
 			{
-				UnityEngine.MonoBehaviour.print(this.mp + " gomp");
+				print(this.mp + " gomp");
 				this.once = true;
-				UnityEngine.Application.LoadLevel("skybattles-mp1");
+				Application.LoadLevel("skybattles-mp1");
 			}
 		}
 		yield break;
 	}
 
-	public virtual void OnTriggerEnter(UnityEngine.Collider other)
+	public virtual void OnTriggerEnter(Collider other)
 	{
 		if (other.gameObject.tag == "Player")
 		{
@@ -72,7 +73,7 @@ public class multipl : UnityEngine.MonoBehaviour
 			this.mp = true;
 			StartCoroutine(this.loady());
 			// The touching player object is destroyed right away, before the level load runs.
-			UnityEngine.Object.Destroy(other.gameObject);
+			Destroy(other.gameObject);
 		}
 		return;
 	}

@@ -1,13 +1,12 @@
-using System;
 using System.Collections;
 using UnityEngine;
 
 [System.Serializable]
 public class navmeshairshipsp : MonoBehaviour
 {
-	public UnityEngine.NavMeshAgent agent;
+	public NavMeshAgent agent;
 
-	public UnityEngine.GameObject target;
+	public GameObject target;
 
 	public Transform myt;
 
@@ -44,16 +43,16 @@ public class navmeshairshipsp : MonoBehaviour
 		this.able = true;
 		// Chases the object tagged "target", or the player on level 3; if neither exists,
 		// FixedUpdate throws.
-		this.target = UnityEngine.GameObject.FindWithTag("target");
+		this.target = GameObject.FindWithTag("target");
 		if (spmaster.level == 3)
 		{
-			this.target = UnityEngine.GameObject.FindWithTag("Player");
+			this.target = GameObject.FindWithTag("Player");
 		}
 		this.myt = this.transform;
 		// reset holds the same transform reference, not a snapshot of the starting position.
 		this.reset = this.transform;
 		this.agent = this.gameObject.GetComponent<NavMeshAgent>();
-		this.randy = UnityEngine.Random.Range(-200, 200);
+		this.randy = Random.Range(-200, 200);
 		this.taggy = this.gameObject.tag;
 		return;
 	}
@@ -77,21 +76,21 @@ public class navmeshairshipsp : MonoBehaviour
 		this.die = true;
 		if (this.taggy == "4" && !(this.myt.position.x >= (float)1500))
 		{
-			UnityEngine.Vector3 position = this.transform.position;
+			Vector3 position = this.transform.position;
 			position.x = 2867.220f;
 			this.transform.position = position;
 			this.die = false;
 		}
 		if (this.taggy == "3" && !(this.myt.position.x >= (float)1500))
 		{
-			UnityEngine.Vector3 position = this.transform.position;
+			Vector3 position = this.transform.position;
 			position.x = 3100.220f;
 			this.transform.position = position;
 			this.die = false;
 		}
 		if (this.taggy == "2" && !(this.myt.position.x >= (float)1500))
 		{
-			UnityEngine.Vector3 position = this.transform.position;
+			Vector3 position = this.transform.position;
 			position.x = 3500.220f;
 			this.transform.position = position;
 			this.die = false;
@@ -107,14 +106,14 @@ public class navmeshairshipsp : MonoBehaviour
 
 	public virtual void check()
 	{
-		this.target = UnityEngine.GameObject.FindWithTag("Player");
+		this.target = GameObject.FindWithTag("Player");
 		return;
 	}
 
-	public virtual System.Collections.IEnumerator destro()
+	public virtual IEnumerator destro()
 	{
 		yield return null;
-		UnityEngine.Object.Destroy(this.gameObject);
+		Destroy(this.gameObject);
 		yield break;
 	}
 

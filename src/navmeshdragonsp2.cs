@@ -1,13 +1,12 @@
-using System;
 using System.Collections;
 using UnityEngine;
 
 [System.Serializable]
 public class navmeshdragonsp2 : MonoBehaviour
 {
-	public UnityEngine.NavMeshAgent agent;
+	public NavMeshAgent agent;
 
-	public UnityEngine.GameObject target;
+	public GameObject target;
 
 	public Transform myt;
 
@@ -31,17 +30,17 @@ public class navmeshdragonsp2 : MonoBehaviour
 
 	public Transform reset;
 
-	public UnityEngine.GameObject drag;
+	public GameObject drag;
 
-	public UnityEngine.GameObject torchaa;
+	public GameObject torchaa;
 
 	public bool idle;
 
 	public bool fire;
 
-	public UnityEngine.ParticleSystem fire1;
+	public ParticleSystem fire1;
 
-	public UnityEngine.ParticleSystem fire2;
+	public ParticleSystem fire2;
 
 	public float dist;
 
@@ -67,15 +66,15 @@ public class navmeshdragonsp2 : MonoBehaviour
 	public virtual void Start()
 	{
 		this.able = true;
-		this.target = UnityEngine.GameObject.FindWithTag("target");
+		this.target = GameObject.FindWithTag("target");
 		if (spmaster.level == 3)
 		{
-			this.target = UnityEngine.GameObject.FindWithTag("Player");
+			this.target = GameObject.FindWithTag("Player");
 		}
 		this.myt = this.transform;
 		this.reset = this.transform;
 		this.agent = this.gameObject.GetComponent<NavMeshAgent>();
-		this.randy = UnityEngine.Random.Range(-200, 200);
+		this.randy = Random.Range(-200, 200);
 		this.taggy = this.gameObject.tag;
 		StartCoroutine(this.checkit());
 		return;
@@ -108,27 +107,27 @@ public class navmeshdragonsp2 : MonoBehaviour
 		return;
 	}
 
-	public virtual System.Collections.IEnumerator killplane()
+	public virtual IEnumerator killplane()
 	{
-		yield return new UnityEngine.WaitForSeconds(2);
+		yield return new WaitForSeconds(2);
 		if (this.firecol.gameObject.tag == "enemymissile")
 		{
 		}
-		yield return new UnityEngine.WaitForSeconds(4);
+		yield return new WaitForSeconds(4);
 		if (this.firecol.gameObject.tag == "Untagged")
 		{
 		}
 		yield break;
 	}
 
-	public virtual System.Collections.IEnumerator checkit()
+	public virtual IEnumerator checkit()
 	{
-		UnityEngine.MonoBehaviour.print("check");
-		this.dist = UnityEngine.Vector3.Distance(this.target.transform.position, this.transform.position);
+		print("check");
+		this.dist = Vector3.Distance(this.target.transform.position, this.transform.position);
 		// Within 450 units the dragon breathes fire and starts killplane; beyond 900 it idles.
 		if (!(this.dist > (float)450))
 		{
-			UnityEngine.MonoBehaviour.print("fire!!!!!");
+			print("fire!!!!!");
 			this.fire = true;
 			this.fire1.Play();
 			this.fire2.Play();
@@ -141,10 +140,10 @@ public class navmeshdragonsp2 : MonoBehaviour
 		{
 			this.idle = true;
 		}
-		UnityEngine.MonoBehaviour.print("drag slow");
+		print("drag slow");
 		// Speed drops for the 7 second attack phase and recovers afterward.
 		this.agent.speed = this.lowspeed;
-		yield return new UnityEngine.WaitForSeconds(7);
+		yield return new WaitForSeconds(7);
 		this.audio.Play();
 		if (this.fire)
 		{
@@ -155,16 +154,16 @@ public class navmeshdragonsp2 : MonoBehaviour
 		this.fire = false;
 		this.agent.speed = this.highspeed;
 		// This dragon waits 3 seconds before repeating, so each cycle is 10 seconds: 7 plus 3.
-		yield return new UnityEngine.WaitForSeconds(3);
+		yield return new WaitForSeconds(3);
 		// Each cycle starts the next one until the object is destroyed.
 		this.loopy();
 		yield break;
 	}
 
-	public virtual System.Collections.IEnumerator destro()
+	public virtual IEnumerator destro()
 	{
 		yield return null;
-		UnityEngine.Object.Destroy(this.gameObject);
+		Destroy(this.gameObject);
 		yield break;
 	}
 

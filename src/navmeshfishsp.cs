@@ -1,13 +1,12 @@
-using System;
 using System.Collections;
 using UnityEngine;
 
 [System.Serializable]
 public class navmeshfishsp : MonoBehaviour
 {
-	public UnityEngine.NavMeshAgent agent;
+	public NavMeshAgent agent;
 
-	public UnityEngine.GameObject target;
+	public GameObject target;
 
 	public Transform myt;
 
@@ -31,15 +30,15 @@ public class navmeshfishsp : MonoBehaviour
 
 	public Transform reset;
 
-	public UnityEngine.GameObject drag;
+	public GameObject drag;
 
 	public bool idle;
 
 	public bool fire;
 
-	public UnityEngine.ParticleSystem fire1;
+	public ParticleSystem fire1;
 
-	public UnityEngine.ParticleSystem fire2;
+	public ParticleSystem fire2;
 
 	public float dist;
 
@@ -61,15 +60,15 @@ public class navmeshfishsp : MonoBehaviour
 	{
 		this.able = true;
 		// Without a "target" object, and not on level 3, FixedUpdate throws on the missing target.
-		this.target = UnityEngine.GameObject.FindWithTag("target");
+		this.target = GameObject.FindWithTag("target");
 		if (spmaster.level == 3)
 		{
-			this.target = UnityEngine.GameObject.FindWithTag("Player");
+			this.target = GameObject.FindWithTag("Player");
 		}
 		this.myt = this.transform;
 		this.reset = this.transform;
 		this.agent = this.gameObject.GetComponent<NavMeshAgent>();
-		this.randy = UnityEngine.Random.Range(-200, 200);
+		this.randy = Random.Range(-200, 200);
 		this.taggy = this.gameObject.tag;
 		StartCoroutine(this.checkit());
 		return;
@@ -90,13 +89,13 @@ public class navmeshfishsp : MonoBehaviour
 		return;
 	}
 
-	public virtual System.Collections.IEnumerator killplane()
+	public virtual IEnumerator killplane()
 	{
-		yield return new UnityEngine.WaitForSeconds(2);
+		yield return new WaitForSeconds(2);
 		if (this.firecol.gameObject.tag == "enemymissile")
 		{
 		}
-		yield return new UnityEngine.WaitForSeconds(4);
+		yield return new WaitForSeconds(4);
 		if (this.firecol.gameObject.tag == "Untagged")
 		{
 		}
@@ -106,9 +105,9 @@ public class navmeshfishsp : MonoBehaviour
 	/// <summary>
 	/// Unlike the dragons, fire is never set here, so the Stop calls below never run.
 	/// </summary>
-	public virtual System.Collections.IEnumerator checkit()
+	public virtual IEnumerator checkit()
 	{
-		this.dist = UnityEngine.Vector3.Distance(this.target.transform.position, this.transform.position);
+		this.dist = Vector3.Distance(this.target.transform.position, this.transform.position);
 		// Beyond 900 units idle is set, but no code here reads it for animation.
 		if (!(this.dist <= (float)900))
 		{
@@ -116,7 +115,7 @@ public class navmeshfishsp : MonoBehaviour
 		}
 		// Speed alternates between lowspeed for 7 seconds and highspeed for 5, a 12 second cycle.
 		this.agent.speed = this.lowspeed;
-		yield return new UnityEngine.WaitForSeconds(7);
+		yield return new WaitForSeconds(7);
 		if (this.fire)
 		{
 			this.fire1.Stop();
@@ -125,16 +124,16 @@ public class navmeshfishsp : MonoBehaviour
 		this.idle = false;
 		this.fire = false;
 		this.agent.speed = this.highspeed;
-		yield return new UnityEngine.WaitForSeconds(5);
+		yield return new WaitForSeconds(5);
 		// Each cycle starts the next one and keeps going until the object is destroyed.
 		this.loopy();
 		yield break;
 	}
 
-	public virtual System.Collections.IEnumerator destro()
+	public virtual IEnumerator destro()
 	{
 		yield return null;
-		UnityEngine.Object.Destroy(this.gameObject);
+		Destroy(this.gameObject);
 		yield break;
 	}
 

@@ -1,13 +1,12 @@
-using System;
 using System.Collections;
 using UnityEngine;
 
 [System.Serializable]
 public class navmeshheli : MonoBehaviour
 {
-	public UnityEngine.NavMeshAgent agent;
+	public NavMeshAgent agent;
 
-	public UnityEngine.GameObject target;
+	public GameObject target;
 
 	public Transform myt;
 
@@ -31,7 +30,7 @@ public class navmeshheli : MonoBehaviour
 
 	public Transform reset;
 
-	public UnityEngine.GameObject targettwo;
+	public GameObject targettwo;
 
 	public navmeshheli()
 	{
@@ -40,7 +39,7 @@ public class navmeshheli : MonoBehaviour
 	public virtual void Awake()
 	{
 		// The spawn point is fixed in Awake and overrides the position set in the scene.
-		this.transform.position = new UnityEngine.Vector3(663.5100f, -14.65000f, -80.56000f);
+		this.transform.position = new Vector3(663.5100f, -14.65000f, -80.56000f);
 		return;
 	}
 
@@ -48,11 +47,11 @@ public class navmeshheli : MonoBehaviour
 	{
 		this.able = true;
 		// The helicopter always chases the player at first; check may switch it later.
-		this.target = UnityEngine.GameObject.FindWithTag("Player");
+		this.target = GameObject.FindWithTag("Player");
 		this.myt = this.transform;
 		this.reset = this.transform;
 		this.agent = this.gameObject.GetComponent<NavMeshAgent>();
-		this.randy = UnityEngine.Random.Range(-200, 200);
+		this.randy = Random.Range(-200, 200);
 		this.taggy = this.gameObject.tag;
 		return;
 	}
@@ -71,21 +70,21 @@ public class navmeshheli : MonoBehaviour
 		this.die = true;
 		if (this.taggy == "4" && !(this.myt.position.x >= (float)1500))
 		{
-			UnityEngine.Vector3 position = this.transform.position;
+			Vector3 position = this.transform.position;
 			position.x = 2867.220f;
 			this.transform.position = position;
 			this.die = false;
 		}
 		if (this.taggy == "3" && !(this.myt.position.x >= (float)1500))
 		{
-			UnityEngine.Vector3 position = this.transform.position;
+			Vector3 position = this.transform.position;
 			position.x = 3100.220f;
 			this.transform.position = position;
 			this.die = false;
 		}
 		if (this.taggy == "2" && !(this.myt.position.x >= (float)1500))
 		{
-			UnityEngine.Vector3 position = this.transform.position;
+			Vector3 position = this.transform.position;
 			position.x = 3500.220f;
 			this.transform.position = position;
 			this.die = false;
@@ -100,14 +99,14 @@ public class navmeshheli : MonoBehaviour
 
 	public virtual void check()
 	{
-		this.target = UnityEngine.GameObject.FindWithTag("Player");
+		this.target = GameObject.FindWithTag("Player");
 		// FindWithTag returns one object with the tag, not necessarily the nearest.
-		this.targettwo = UnityEngine.GameObject.FindWithTag("enemyplane");
+		this.targettwo = GameObject.FindWithTag("enemyplane");
 		if (this.targettwo != null)
 		{
 			// Assumes a Player exists; without one this line throws.
-			this.dda = UnityEngine.Vector3.Distance(this.target.transform.position, this.transform.position);
-			this.ddb = UnityEngine.Vector3.Distance(this.targettwo.transform.position, this.transform.position);
+			this.dda = Vector3.Distance(this.target.transform.position, this.transform.position);
+			this.ddb = Vector3.Distance(this.targettwo.transform.position, this.transform.position);
 			// The enemy plane wins only if it is strictly closer; a tie keeps the player.
 			if (!(this.dda <= this.ddb))
 			{
@@ -117,10 +116,10 @@ public class navmeshheli : MonoBehaviour
 		return;
 	}
 
-	public virtual System.Collections.IEnumerator destro()
+	public virtual IEnumerator destro()
 	{
 		yield return null;
-		UnityEngine.Object.Destroy(this.gameObject);
+		Destroy(this.gameObject);
 		yield break;
 	}
 

@@ -1,13 +1,12 @@
-using System;
 using System.Collections;
 using UnityEngine;
 
 [System.Serializable]
 public class navmeshhelisp : MonoBehaviour
 {
-	public UnityEngine.NavMeshAgent agent;
+	public NavMeshAgent agent;
 
-	public UnityEngine.GameObject target;
+	public GameObject target;
 
 	public Transform myt;
 
@@ -44,15 +43,15 @@ public class navmeshhelisp : MonoBehaviour
 	public virtual void Start()
 	{
 		this.able = true;
-		this.target = UnityEngine.GameObject.FindWithTag("target");
+		this.target = GameObject.FindWithTag("target");
 		if (spmaster.level == 3)
 		{
-			this.target = UnityEngine.GameObject.FindWithTag("Player");
+			this.target = GameObject.FindWithTag("Player");
 		}
 		this.myt = this.transform;
 		this.reset = this.transform;
 		this.agent = this.gameObject.GetComponent<NavMeshAgent>();
-		this.randy = UnityEngine.Random.Range(-200, 200);
+		this.randy = Random.Range(-200, 200);
 		this.taggy = this.gameObject.tag;
 		// Two calls stack: speed is 1.5 times the start value after 60 seconds and 2.25 times
 		// after 120.
@@ -77,21 +76,21 @@ public class navmeshhelisp : MonoBehaviour
 		// helicopter is removed.
 		if (this.taggy == "4" && !(this.myt.position.x >= (float)1500))
 		{
-			UnityEngine.Vector3 position = this.transform.position;
+			Vector3 position = this.transform.position;
 			position.x = 2867.220f;
 			this.transform.position = position;
 			this.die = false;
 		}
 		if (this.taggy == "3" && !(this.myt.position.x >= (float)1500))
 		{
-			UnityEngine.Vector3 position = this.transform.position;
+			Vector3 position = this.transform.position;
 			position.x = 3100.220f;
 			this.transform.position = position;
 			this.die = false;
 		}
 		if (this.taggy == "2" && !(this.myt.position.x >= (float)1500))
 		{
-			UnityEngine.Vector3 position = this.transform.position;
+			Vector3 position = this.transform.position;
 			position.x = 3500.220f;
 			this.transform.position = position;
 			this.die = false;
@@ -114,15 +113,15 @@ public class navmeshhelisp : MonoBehaviour
 	public virtual void check()
 	{
 		// Switches the chase target from the "target" object to the player.
-		this.target = UnityEngine.GameObject.FindWithTag("Player");
+		this.target = GameObject.FindWithTag("Player");
 		return;
 	}
 
-	public virtual System.Collections.IEnumerator destro()
+	public virtual IEnumerator destro()
 	{
 		// Destruction waits one frame.
 		yield return null;
-		UnityEngine.Object.Destroy(this.gameObject);
+		Destroy(this.gameObject);
 		yield break;
 	}
 
