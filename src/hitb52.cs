@@ -81,7 +81,6 @@ public class hitb52 : MonoBehaviour {
                 }
             }
         }
-        yield break;
     }
     public virtual void gomessage()
     {

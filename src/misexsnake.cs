@@ -10,19 +10,14 @@ public class misexsnake : MonoBehaviour
 
 	public bool once;
 
-	public misexsnake()
-	{
-	}
-
 	public virtual IEnumerator Start()
 	{
 		// The object is destroyed 5 seconds after spawning whether or not it hits anything.
-		Destroy(this.gameObject, (float)5);
+		Destroy(this.gameObject, 5);
 		// Mines touched during the first quarter second are ignored, so the missile cannot
 		// detonate right at launch.
-		yield return new WaitForSeconds(0.2500000f);
+		yield return new WaitForSeconds(0.25f);
 		this.arm = true;
-		yield break;
 	}
 
 	public virtual void OnTriggerEnter(Collider other)
@@ -35,7 +30,6 @@ public class misexsnake : MonoBehaviour
 			// Destruction waits four frames after the explosion spawns.
 			StartCoroutine(this.destro());
 		}
-		return;
 	}
 
 	public virtual IEnumerator destro()
@@ -45,7 +39,6 @@ public class misexsnake : MonoBehaviour
 		yield return null;
 		yield return null;
 		Destroy(this.gameObject);
-		yield break;
 	}
 
 	public virtual void Main()

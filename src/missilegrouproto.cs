@@ -5,10 +5,6 @@ public class missilegrouproto : MonoBehaviour
 {
 	public GameObject roto;
 
-	public missilegrouproto()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		// Requires an object named "pf-fish sp" in the scene, or reading its transform throws.
@@ -20,7 +16,6 @@ public class missilegrouproto : MonoBehaviour
 		angles.y = newYaw = yaw;
 		Vector3 newAngles;
 		this.transform.eulerAngles = newAngles = angles;
-		return;
 	}
 
 	public virtual void Main()

@@ -7,10 +7,6 @@ public class mp : MonoBehaviour
 
 	public spmpmenu2 other;
 
-	public mp()
-	{
-	}
-
 	public virtual void OnTriggerEnter(Collider other)
 	{
 		if (other.gameObject.tag == "Player")
@@ -18,7 +14,6 @@ public class mp : MonoBehaviour
 			print("mp");
 			this.loady();
 		}
-		return;
 	}
 
 	public virtual void loady()
@@ -30,7 +25,6 @@ public class mp : MonoBehaviour
 			// The other field must be assigned in the inspector.
 			this.other.mplay();
 		}
-		return;
 	}
 
 	public virtual void Main()

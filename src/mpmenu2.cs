@@ -24,56 +24,50 @@ public class mpmenu2 : MonoBehaviour
 
 	public float y3;
 
-	public mpmenu2()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		print("camaspect " + mpmaster.camaspect);
 		// These defaults are what any camaspect other than "43" or "169" gets.
-		this.x1 = 0.5000000f;
-		this.y1 = 0.1700000f;
-		this.y2 = 0.7800000f;
-		this.x2 = 0.1300000f;
-		this.x3 = 0.7700000f;
+		this.x1 = 0.5f;
+		this.y1 = 0.17f;
+		this.y2 = 0.78f;
+		this.x2 = 0.13f;
+		this.x3 = 0.77f;
 		if (mpmaster.camaspect == "43")
 		{
-			this.x1 = 0.5000000f;
-			this.y1 = 0.1700000f;
-			this.y2 = 0.7800000f;
-			this.x2 = 0.1300000f;
-			this.x3 = 0.7700000f;
+			this.x1 = 0.5f;
+			this.y1 = 0.17f;
+			this.y2 = 0.78f;
+			this.x2 = 0.13f;
+			this.x3 = 0.77f;
 		}
 		// For "169" only the x2 and x3 columns move inward; x1, y1 and y2 stay the same as for
 		// "43".
 		if (mpmaster.camaspect == "169")
 		{
-			this.x1 = 0.5000000f;
-			this.y1 = 0.1700000f;
-			this.y2 = 0.7800000f;
-			this.x2 = 0.2200000f;
-			this.x3 = 0.7050000f;
+			this.x1 = 0.5f;
+			this.y1 = 0.17f;
+			this.y2 = 0.78f;
+			this.x2 = 0.22f;
+			this.x3 = 0.705f;
 		}
 		spmaster.score = 0;
 		mpmaster.mouse = false;
 		Screen.showCursor = true;
-		return;
 	}
 
 	public virtual void OnGUI()
 	{
 		// Positions are fractions of the screen size, so with x1 0.5 on a 1280 wide screen the
 		// toggle starts at 640 pixels.
-		this.toggleTxt = GUI.Toggle(new Rect(Screen.width * this.x1, Screen.height * this.y2, 100.0000f, 33.00000f), this.toggleTxt, " Invert Y Axis");
-		this.togglescreen = GUI.Toggle(new Rect(Screen.width * this.x1, Screen.height * 0.8500000f, 100.0000f, 66.00000f), this.togglescreen, " Full Screen");
+		this.toggleTxt = GUI.Toggle(new Rect(Screen.width * this.x1, Screen.height * this.y2, 100, 33), this.toggleTxt, " Invert Y Axis");
+		this.togglescreen = GUI.Toggle(new Rect(Screen.width * this.x1, Screen.height * 0.85f, 100, 66), this.togglescreen, " Full Screen");
 		mpmaster.inverty = this.toggleTxt;
 		// In demo mode the full screen toggle is shown but never stored.
 		if (!mpmaster.demo)
 		{
 			mpmaster.fullscreen = this.togglescreen;
 		}
-		return;
 	}
 
 	public virtual void mouse()
@@ -81,14 +75,12 @@ public class mpmenu2 : MonoBehaviour
 		Debug.Log("Clicked the button with text");
 		mpmaster.mouse = true;
 		StartCoroutine(this.loady());
-		return;
 	}
 
 	public virtual void keyboard()
 	{
 		mpmaster.mouse = false;
 		StartCoroutine(this.loady());
-		return;
 	}
 
 	public virtual IEnumerator loady()
@@ -104,10 +96,9 @@ public class mpmenu2 : MonoBehaviour
 			}
 			this.audio.Play();
 			// The one second wait lets the click sound play before the level loads.
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			Application.LoadLevel("skybattles-mp1");
 		}
-		yield break;
 	}
 
 	public virtual void Main()

@@ -14,10 +14,6 @@ public class multipl : MonoBehaviour
 
 	public string myText;
 
-	public multipl()
-	{
-	}
-
 	public virtual void Awake()
 	{
 	}
@@ -31,7 +27,7 @@ public class multipl : MonoBehaviour
 		string url = "http://www.skygames.example/demopcmp.txt";
 		WWW guiwww = new WWW(url);
 		// Waits half a second after the sound starts before changing scene.
-		yield return new WaitForSeconds(0.5000000f);
+		yield return new WaitForSeconds(0.5f);
 		// Both flags pick the scene: with mp false it loads a demo menu, keyboard or mobile; with
 		// mp true it loads the full menu or, on mobile, the multiplayer level.
 		if (!this.mp)
@@ -61,7 +57,6 @@ public class multipl : MonoBehaviour
 				Application.LoadLevel("skybattles-mp1");
 			}
 		}
-		yield break;
 	}
 
 	public virtual void OnTriggerEnter(Collider other)
@@ -75,7 +70,6 @@ public class multipl : MonoBehaviour
 			// The touching player object is destroyed right away, before the level load runs.
 			Destroy(other.gameObject);
 		}
-		return;
 	}
 
 	public virtual void Main()

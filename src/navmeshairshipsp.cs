@@ -30,10 +30,6 @@ public class navmeshairshipsp : MonoBehaviour
 
 	public Transform reset;
 
-	public navmeshairshipsp()
-	{
-	}
-
 	public virtual void Awake()
 	{
 	}
@@ -54,7 +50,6 @@ public class navmeshairshipsp : MonoBehaviour
 		this.agent = this.gameObject.GetComponent<NavMeshAgent>();
 		this.randy = Random.Range(-200, 200);
 		this.taggy = this.gameObject.tag;
-		return;
 	}
 
 	public virtual void FixedUpdate()
@@ -64,7 +59,6 @@ public class navmeshairshipsp : MonoBehaviour
 			// The destination is refreshed every physics step while able is true.
 			this.agent.destination = this.target.transform.position;
 		}
-		return;
 	}
 
 	/// <summary>
@@ -74,24 +68,24 @@ public class navmeshairshipsp : MonoBehaviour
 	public virtual void transport()
 	{
 		this.die = true;
-		if (this.taggy == "4" && !(this.myt.position.x >= (float)1500))
+		if (this.taggy == "4" && this.myt.position.x < 1500)
 		{
 			Vector3 position = this.transform.position;
-			position.x = 2867.220f;
+			position.x = 2867.22f;
 			this.transform.position = position;
 			this.die = false;
 		}
-		if (this.taggy == "3" && !(this.myt.position.x >= (float)1500))
+		if (this.taggy == "3" && this.myt.position.x < 1500)
 		{
 			Vector3 position = this.transform.position;
-			position.x = 3100.220f;
+			position.x = 3100.22f;
 			this.transform.position = position;
 			this.die = false;
 		}
-		if (this.taggy == "2" && !(this.myt.position.x >= (float)1500))
+		if (this.taggy == "2" && this.myt.position.x < 1500)
 		{
 			Vector3 position = this.transform.position;
-			position.x = 3500.220f;
+			position.x = 3500.22f;
 			this.transform.position = position;
 			this.die = false;
 		}
@@ -101,20 +95,17 @@ public class navmeshairshipsp : MonoBehaviour
 			this.die = false;
 			StartCoroutine(this.destro());
 		}
-		return;
 	}
 
 	public virtual void check()
 	{
 		this.target = GameObject.FindWithTag("Player");
-		return;
 	}
 
 	public virtual IEnumerator destro()
 	{
 		yield return null;
 		Destroy(this.gameObject);
-		yield break;
 	}
 
 	public virtual void Main()

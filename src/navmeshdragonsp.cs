@@ -50,10 +50,6 @@ public class navmeshdragonsp : MonoBehaviour
 
 	public GameObject firecol;
 
-	public navmeshdragonsp()
-	{
-	}
-
 	public virtual void Awake()
 	{
 	}
@@ -72,7 +68,6 @@ public class navmeshdragonsp : MonoBehaviour
 		this.randy = Random.Range(-200, 200);
 		this.taggy = this.gameObject.tag;
 		StartCoroutine(this.checkit());
-		return;
 	}
 
 	/// <summary>
@@ -96,13 +91,11 @@ public class navmeshdragonsp : MonoBehaviour
 		{
 			this.agent.destination = this.target.transform.position;
 		}
-		return;
 	}
 
 	public virtual void loopy()
 	{
 		StartCoroutine(this.checkit());
-		return;
 	}
 
 	public virtual IEnumerator killplane()
@@ -116,7 +109,6 @@ public class navmeshdragonsp : MonoBehaviour
 		if (this.firecol.gameObject.tag == "Untagged")
 		{
 		}
-		yield break;
 	}
 
 	public virtual IEnumerator checkit()
@@ -127,7 +119,7 @@ public class navmeshdragonsp : MonoBehaviour
 		this.dist = Vector3.Distance(this.target.transform.position, this.transform.position);
 		// Within 450 units the dragon breathes fire; beyond 900 it idles; between the two it keeps
 		// flying.
-		if (!(this.dist > (float)450))
+		if (this.dist <= 450)
 		{
 			print("fire!!!!!");
 			this.fire = true;
@@ -135,7 +127,7 @@ public class navmeshdragonsp : MonoBehaviour
 			this.fire2.Play();
 			this.torchaa.audio.Play();
 		}
-		if (!(this.dist <= (float)900))
+		if (this.dist > 900)
 		{
 			this.idle = true;
 		}
@@ -157,14 +149,12 @@ public class navmeshdragonsp : MonoBehaviour
 		// Each cycle starts the next one, so the loop repeats every 12 seconds until the object is
 		// destroyed.
 		this.loopy();
-		yield break;
 	}
 
 	public virtual IEnumerator destro()
 	{
 		yield return null;
 		Destroy(this.gameObject);
-		yield break;
 	}
 
 	public virtual void Main()

@@ -50,17 +50,12 @@ public class navmeshdragonsp2 : MonoBehaviour
 
 	public GameObject firecol;
 
-	public navmeshdragonsp2()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		// Clips are slowed once in Awake; drag must be assigned before then.
-		this.drag.animation["fly"].speed = 0.7500000f;
-		this.drag.animation["idle"].speed = 0.7500000f;
-		this.drag.animation["fire"].speed = 0.8000000f;
-		return;
+		this.drag.animation["fly"].speed = 0.75f;
+		this.drag.animation["idle"].speed = 0.75f;
+		this.drag.animation["fire"].speed = 0.8f;
 	}
 
 	public virtual void Start()
@@ -77,7 +72,6 @@ public class navmeshdragonsp2 : MonoBehaviour
 		this.randy = Random.Range(-200, 200);
 		this.taggy = this.gameObject.tag;
 		StartCoroutine(this.checkit());
-		return;
 	}
 
 	public virtual void FixedUpdate()
@@ -98,13 +92,11 @@ public class navmeshdragonsp2 : MonoBehaviour
 		{
 			this.agent.destination = this.target.transform.position;
 		}
-		return;
 	}
 
 	public virtual void loopy()
 	{
 		StartCoroutine(this.checkit());
-		return;
 	}
 
 	public virtual IEnumerator killplane()
@@ -117,7 +109,6 @@ public class navmeshdragonsp2 : MonoBehaviour
 		if (this.firecol.gameObject.tag == "Untagged")
 		{
 		}
-		yield break;
 	}
 
 	public virtual IEnumerator checkit()
@@ -125,7 +116,7 @@ public class navmeshdragonsp2 : MonoBehaviour
 		print("check");
 		this.dist = Vector3.Distance(this.target.transform.position, this.transform.position);
 		// Within 450 units the dragon breathes fire and starts killplane; beyond 900 it idles.
-		if (!(this.dist > (float)450))
+		if (this.dist <= 450)
 		{
 			print("fire!!!!!");
 			this.fire = true;
@@ -136,7 +127,7 @@ public class navmeshdragonsp2 : MonoBehaviour
 			// second cycle.
 			StartCoroutine(this.killplane());
 		}
-		if (!(this.dist <= (float)900))
+		if (this.dist > 900)
 		{
 			this.idle = true;
 		}
@@ -157,14 +148,12 @@ public class navmeshdragonsp2 : MonoBehaviour
 		yield return new WaitForSeconds(3);
 		// Each cycle starts the next one until the object is destroyed.
 		this.loopy();
-		yield break;
 	}
 
 	public virtual IEnumerator destro()
 	{
 		yield return null;
 		Destroy(this.gameObject);
-		yield break;
 	}
 
 	public virtual void Main()

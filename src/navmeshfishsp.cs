@@ -48,10 +48,6 @@ public class navmeshfishsp : MonoBehaviour
 
 	public GameObject firecol;
 
-	public navmeshfishsp()
-	{
-	}
-
 	public virtual void Awake()
 	{
 	}
@@ -71,7 +67,6 @@ public class navmeshfishsp : MonoBehaviour
 		this.randy = Random.Range(-200, 200);
 		this.taggy = this.gameObject.tag;
 		StartCoroutine(this.checkit());
-		return;
 	}
 
 	public virtual void FixedUpdate()
@@ -80,13 +75,11 @@ public class navmeshfishsp : MonoBehaviour
 		{
 			this.agent.destination = this.target.transform.position;
 		}
-		return;
 	}
 
 	public virtual void loopy()
 	{
 		StartCoroutine(this.checkit());
-		return;
 	}
 
 	public virtual IEnumerator killplane()
@@ -99,7 +92,6 @@ public class navmeshfishsp : MonoBehaviour
 		if (this.firecol.gameObject.tag == "Untagged")
 		{
 		}
-		yield break;
 	}
 
 	/// <summary>
@@ -109,7 +101,7 @@ public class navmeshfishsp : MonoBehaviour
 	{
 		this.dist = Vector3.Distance(this.target.transform.position, this.transform.position);
 		// Beyond 900 units idle is set, but no code here reads it for animation.
-		if (!(this.dist <= (float)900))
+		if (this.dist > 900)
 		{
 			this.idle = true;
 		}
@@ -127,14 +119,12 @@ public class navmeshfishsp : MonoBehaviour
 		yield return new WaitForSeconds(5);
 		// Each cycle starts the next one and keeps going until the object is destroyed.
 		this.loopy();
-		yield break;
 	}
 
 	public virtual IEnumerator destro()
 	{
 		yield return null;
 		Destroy(this.gameObject);
-		yield break;
 	}
 
 	public virtual void Main()

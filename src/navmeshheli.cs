@@ -32,15 +32,10 @@ public class navmeshheli : MonoBehaviour
 
 	public GameObject targettwo;
 
-	public navmeshheli()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		// The spawn point is fixed in Awake and overrides the position set in the scene.
-		this.transform.position = new Vector3(663.5100f, -14.65000f, -80.56000f);
-		return;
+		this.transform.position = new Vector3(663.51f, -14.65f, -80.56f);
 	}
 
 	public virtual void Start()
@@ -53,7 +48,6 @@ public class navmeshheli : MonoBehaviour
 		this.agent = this.gameObject.GetComponent<NavMeshAgent>();
 		this.randy = Random.Range(-200, 200);
 		this.taggy = this.gameObject.tag;
-		return;
 	}
 
 	public virtual void FixedUpdate()
@@ -62,30 +56,29 @@ public class navmeshheli : MonoBehaviour
 		{
 			this.agent.destination = this.target.transform.position;
 		}
-		return;
 	}
 
 	public virtual void transport()
 	{
 		this.die = true;
-		if (this.taggy == "4" && !(this.myt.position.x >= (float)1500))
+		if (this.taggy == "4" && this.myt.position.x < 1500)
 		{
 			Vector3 position = this.transform.position;
-			position.x = 2867.220f;
+			position.x = 2867.22f;
 			this.transform.position = position;
 			this.die = false;
 		}
-		if (this.taggy == "3" && !(this.myt.position.x >= (float)1500))
+		if (this.taggy == "3" && this.myt.position.x < 1500)
 		{
 			Vector3 position = this.transform.position;
-			position.x = 3100.220f;
+			position.x = 3100.22f;
 			this.transform.position = position;
 			this.die = false;
 		}
-		if (this.taggy == "2" && !(this.myt.position.x >= (float)1500))
+		if (this.taggy == "2" && this.myt.position.x < 1500)
 		{
 			Vector3 position = this.transform.position;
-			position.x = 3500.220f;
+			position.x = 3500.22f;
 			this.transform.position = position;
 			this.die = false;
 		}
@@ -94,7 +87,6 @@ public class navmeshheli : MonoBehaviour
 			this.die = false;
 			StartCoroutine(this.destro());
 		}
-		return;
 	}
 
 	public virtual void check()
@@ -108,25 +100,22 @@ public class navmeshheli : MonoBehaviour
 			this.dda = Vector3.Distance(this.target.transform.position, this.transform.position);
 			this.ddb = Vector3.Distance(this.targettwo.transform.position, this.transform.position);
 			// The enemy plane wins only if it is strictly closer; a tie keeps the player.
-			if (!(this.dda <= this.ddb))
+			if (this.dda > this.ddb)
 			{
 				this.target = this.targettwo;
 			}
 		}
-		return;
 	}
 
 	public virtual IEnumerator destro()
 	{
 		yield return null;
 		Destroy(this.gameObject);
-		yield break;
 	}
 
 	public virtual void Main()
 	{
 		// After 5 seconds the target is picked again every 3 seconds.
-		InvokeRepeating("check", (float)5, (float)3);
-		return;
+		InvokeRepeating("check", 5, 3);
 	}
 }

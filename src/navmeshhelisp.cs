@@ -32,10 +32,6 @@ public class navmeshhelisp : MonoBehaviour
 
 	public float speedinter;
 
-	public navmeshhelisp()
-	{
-	}
-
 	public virtual void Awake()
 	{
 	}
@@ -55,9 +51,8 @@ public class navmeshhelisp : MonoBehaviour
 		this.taggy = this.gameObject.tag;
 		// Two calls stack: speed is 1.5 times the start value after 60 seconds and 2.25 times
 		// after 120.
-		Invoke("speedy", (float)60);
-		Invoke("speedy", (float)120);
-		return;
+		Invoke("speedy", 60);
+		Invoke("speedy", 120);
 	}
 
 	public virtual void FixedUpdate()
@@ -66,7 +61,6 @@ public class navmeshhelisp : MonoBehaviour
 		{
 			this.agent.destination = this.target.transform.position;
 		}
-		return;
 	}
 
 	public virtual void transport()
@@ -74,24 +68,24 @@ public class navmeshhelisp : MonoBehaviour
 		this.die = true;
 		// Tags "4", "3" and "2" left of x 1500 move forward to their fixed x; otherwise the
 		// helicopter is removed.
-		if (this.taggy == "4" && !(this.myt.position.x >= (float)1500))
+		if (this.taggy == "4" && this.myt.position.x < 1500)
 		{
 			Vector3 position = this.transform.position;
-			position.x = 2867.220f;
+			position.x = 2867.22f;
 			this.transform.position = position;
 			this.die = false;
 		}
-		if (this.taggy == "3" && !(this.myt.position.x >= (float)1500))
+		if (this.taggy == "3" && this.myt.position.x < 1500)
 		{
 			Vector3 position = this.transform.position;
-			position.x = 3100.220f;
+			position.x = 3100.22f;
 			this.transform.position = position;
 			this.die = false;
 		}
-		if (this.taggy == "2" && !(this.myt.position.x >= (float)1500))
+		if (this.taggy == "2" && this.myt.position.x < 1500)
 		{
 			Vector3 position = this.transform.position;
-			position.x = 3500.220f;
+			position.x = 3500.22f;
 			this.transform.position = position;
 			this.die = false;
 		}
@@ -100,21 +94,18 @@ public class navmeshhelisp : MonoBehaviour
 			this.die = false;
 			StartCoroutine(this.destro());
 		}
-		return;
 	}
 
 	public virtual void speedy()
 	{
 		// Compounds the current speed, so any other speed change made earlier is multiplied too.
-		this.agent.speed = this.agent.speed * 1.5000f;
-		return;
+		this.agent.speed = this.agent.speed * 1.5f;
 	}
 
 	public virtual void check()
 	{
 		// Switches the chase target from the "target" object to the player.
 		this.target = GameObject.FindWithTag("Player");
-		return;
 	}
 
 	public virtual IEnumerator destro()
@@ -122,7 +113,6 @@ public class navmeshhelisp : MonoBehaviour
 		// Destruction waits one frame.
 		yield return null;
 		Destroy(this.gameObject);
-		yield break;
 	}
 
 	public virtual void Main()
