@@ -16,8 +16,6 @@ public class followobject : MonoBehaviour {
 		Vector3 pos = myt.position;
 		// Copies only x and z, so this object keeps its own height.
 		pos.x = target.position.x;
-		myt.position = pos;
-		pos = myt.position;
 		pos.z = target.position.z;
 		myt.position = pos;
 	}

@@ -20,7 +20,6 @@ public class mainmenu : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator loady()
 	{
-				bool a=true;
 				if(!once)
 			{
 				once=true;
@@ -34,7 +33,7 @@ public class mainmenu : MonoBehaviour
 				{
 				Application.LoadLevel("menuspmp");
 				}
-				if(mpmaster.mobile==a){
+				if(mpmaster.mobile){
 				Application.LoadLevel("menuspmpmobile");
 					}
 			}

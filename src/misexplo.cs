@@ -20,7 +20,7 @@ public class misexplo : MonoBehaviour
 	public void  OnTriggerEnter( Collider other  )
 	{
 	// The player, waypoints and other missiles never set it off.
-	if(arm==true && other.gameObject.tag!="Player" && !once && other.gameObject.tag!="waypoint"&& other.gameObject.tag!="missile")
+	if(arm && other.gameObject.tag!="Player" && !once && other.gameObject.tag!="waypoint"&& other.gameObject.tag!="missile")
 		{
 			once=true;
 			Instantiate(xplo, transform.position, transform.rotation);

@@ -22,8 +22,7 @@ public class misexsnake : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		bool isTrue = true;
-		if (this.arm == isTrue && !this.once && other.gameObject.tag == "mine")
+		if (this.arm && !this.once && other.gameObject.tag == "mine")
 		{
 			this.once = true;
 			Instantiate(this.xplo, this.transform.position, this.transform.rotation);

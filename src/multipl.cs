@@ -20,12 +20,10 @@ public class multipl : MonoBehaviour
 
 	public virtual IEnumerator loady()
 	{
-		bool isTrue = true;
 		Screen.showCursor = false;
 		this.audio.Play();
 		// The request is started but its result is never read.
-		string url = "http://www.skygames.example/demopcmp.txt";
-		WWW guiwww = new WWW(url);
+		WWW guiwww = new WWW("http://www.skygames.example/demopcmp.txt");
 		// Waits half a second after the sound starts before changing scene.
 		yield return new WaitForSeconds(0.5f);
 		// Both flags pick the scene: with mp false it loads a demo menu, keyboard or mobile; with
@@ -43,14 +41,14 @@ public class multipl : MonoBehaviour
 				Application.LoadLevel("menudemo");
 			}
 		}
-		if (this.mp == isTrue)
+		if (this.mp)
 		{
 			if (!mpmaster.mobile)
 			{
 				this.once = true;
 				Application.LoadLevel("menu");
 			}
-			if (mpmaster.mobile == isTrue)
+			if (mpmaster.mobile)
 			{
 				print(this.mp + " gomp");
 				this.once = true;
