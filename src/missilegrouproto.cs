@@ -1,15 +1,15 @@
-using UnityEngine;
+using System;
 
 [System.Serializable]
-public class missilegrouproto : MonoBehaviour
+public class missilegrouproto : UnityEngine.MonoBehaviour
 {
-	public GameObject roto;
+	public UnityEngine.GameObject roto;
 
 	public virtual void Awake()
 	{
 		// Requires an object named "pf-fish sp" in the scene, or reading its transform throws.
-		this.roto = GameObject.Find("pf-fish sp");
-		Vector3 angles = this.transform.eulerAngles;
+		this.roto = UnityEngine.GameObject.Find("pf-fish sp");
+		UnityEngine.Vector3 angles = this.transform.eulerAngles;
 		// Only yaw is copied; this object keeps its own pitch and roll.
 		angles.y = this.roto.transform.eulerAngles.y;
 		this.transform.eulerAngles = angles;

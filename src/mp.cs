@@ -1,17 +1,17 @@
-using UnityEngine;
+using System;
 
 [System.Serializable]
-public class mp : MonoBehaviour
+public class mp : UnityEngine.MonoBehaviour
 {
 	public bool once;
 
 	public spmpmenu2 other;
 
-	public virtual void OnTriggerEnter(Collider other)
+	public virtual void OnTriggerEnter(UnityEngine.Collider other)
 	{
 		if (other.gameObject.tag == "Player")
 		{
-			print("mp");
+			UnityEngine.MonoBehaviour.print("mp");
 			this.loady();
 		}
 	}

@@ -1,8 +1,7 @@
-using UnityEngine;
-using System.Collections;
+using System;
 
 [System.Serializable]
-public class mpmenu2 : MonoBehaviour
+public class mpmenu2 : UnityEngine.MonoBehaviour
 {
 	public bool once;
 
@@ -10,7 +9,7 @@ public class mpmenu2 : MonoBehaviour
 
 	public bool togglescreen;
 
-	public Texture click;
+	public UnityEngine.Texture click;
 
 	public float x1;
 
@@ -26,7 +25,7 @@ public class mpmenu2 : MonoBehaviour
 
 	public virtual void Awake()
 	{
-		print("camaspect " + mpmaster.camaspect);
+		UnityEngine.MonoBehaviour.print("camaspect " + mpmaster.camaspect);
 		// These defaults are what any camaspect other than "43" or "169" gets.
 		this.x1 = 0.5f;
 		this.y1 = 0.17f;
@@ -53,15 +52,15 @@ public class mpmenu2 : MonoBehaviour
 		}
 		spmaster.score = 0;
 		mpmaster.mouse = false;
-		Screen.showCursor = true;
+		UnityEngine.Screen.showCursor = true;
 	}
 
 	public virtual void OnGUI()
 	{
 		// Positions are fractions of the screen size, so with x1 0.5 on a 1280 wide screen the
 		// toggle starts at 640 pixels.
-		this.toggleTxt = GUI.Toggle(new Rect(Screen.width * this.x1, Screen.height * this.y2, 100, 33), this.toggleTxt, " Invert Y Axis");
-		this.togglescreen = GUI.Toggle(new Rect(Screen.width * this.x1, Screen.height * 0.85f, 100, 66), this.togglescreen, " Full Screen");
+		this.toggleTxt = UnityEngine.GUI.Toggle(new UnityEngine.Rect(UnityEngine.Screen.width * this.x1, UnityEngine.Screen.height * this.y2, 100, 33), this.toggleTxt, " Invert Y Axis");
+		this.togglescreen = UnityEngine.GUI.Toggle(new UnityEngine.Rect(UnityEngine.Screen.width * this.x1, UnityEngine.Screen.height * 0.85f, 100, 66), this.togglescreen, " Full Screen");
 		mpmaster.inverty = this.toggleTxt;
 		// In demo mode the full screen toggle is shown but never stored.
 		if (!mpmaster.demo)
@@ -72,7 +71,7 @@ public class mpmenu2 : MonoBehaviour
 
 	public virtual void mouse()
 	{
-		Debug.Log("Clicked the button with text");
+		UnityEngine.Debug.Log("Clicked the button with text");
 		mpmaster.mouse = true;
 		StartCoroutine(this.loady());
 	}
@@ -83,7 +82,7 @@ public class mpmenu2 : MonoBehaviour
 		StartCoroutine(this.loady());
 	}
 
-	public virtual IEnumerator loady()
+	public virtual System.Collections.IEnumerator loady()
 	{
 		// The once flag stops a second mouse or keyboard call from replaying audio and loading the
 		// level twice.
@@ -92,12 +91,12 @@ public class mpmenu2 : MonoBehaviour
 			this.once = true;
 			if (!mpmaster.demo)
 			{
-				Screen.fullScreen = mpmaster.fullscreen;
+				UnityEngine.Screen.fullScreen = mpmaster.fullscreen;
 			}
 			this.audio.Play();
 			// The one second wait lets the click sound play before the level loads.
-			yield return new WaitForSeconds(1);
-			Application.LoadLevel("skybattles-mp1");
+			yield return new UnityEngine.WaitForSeconds(1);
+			UnityEngine.Application.LoadLevel("skybattles-mp1");
 		}
 	}
 

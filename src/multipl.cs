@@ -1,8 +1,7 @@
-using UnityEngine;
-using System.Collections;
+using System;
 
 [System.Serializable]
-public class multipl : MonoBehaviour
+public class multipl : UnityEngine.MonoBehaviour
 {
 	public bool once;
 
@@ -18,14 +17,14 @@ public class multipl : MonoBehaviour
 	{
 	}
 
-	public virtual IEnumerator loady()
+	public virtual System.Collections.IEnumerator loady()
 	{
-		Screen.showCursor = false;
+		UnityEngine.Screen.showCursor = false;
 		this.audio.Play();
 		// The request is started but its result is never read.
-		WWW guiwww = new WWW("http://www.skygames.example/demopcmp.txt");
+		UnityEngine.WWW guiwww = new UnityEngine.WWW("http://www.skygames.example/demopcmp.txt");
 		// Waits half a second after the sound starts before changing scene.
-		yield return new WaitForSeconds(0.5f);
+		yield return new UnityEngine.WaitForSeconds(0.5f);
 		// Both flags pick the scene: with mp false it loads a demo menu, keyboard or mobile; with
 		// mp true it loads the full menu or, on mobile, the multiplayer level.
 		if (!this.mp)
@@ -33,12 +32,12 @@ public class multipl : MonoBehaviour
 			if (!mpmaster.mobile)
 			{
 				this.once = true;
-				Application.LoadLevel("menukbmousedemo");
+				UnityEngine.Application.LoadLevel("menukbmousedemo");
 			}
 			if (mpmaster.mobile)
 			{
 				this.once = true;
-				Application.LoadLevel("menudemo");
+				UnityEngine.Application.LoadLevel("menudemo");
 			}
 		}
 		if (this.mp)
@@ -46,18 +45,18 @@ public class multipl : MonoBehaviour
 			if (!mpmaster.mobile)
 			{
 				this.once = true;
-				Application.LoadLevel("menu");
+				UnityEngine.Application.LoadLevel("menu");
 			}
 			if (mpmaster.mobile)
 			{
-				print(this.mp + " gomp");
+				UnityEngine.MonoBehaviour.print(this.mp + " gomp");
 				this.once = true;
-				Application.LoadLevel("skybattles-mp1");
+				UnityEngine.Application.LoadLevel("skybattles-mp1");
 			}
 		}
 	}
 
-	public virtual void OnTriggerEnter(Collider other)
+	public virtual void OnTriggerEnter(UnityEngine.Collider other)
 	{
 		if (other.gameObject.tag == "Player")
 		{
@@ -66,7 +65,7 @@ public class multipl : MonoBehaviour
 			this.mp = true;
 			StartCoroutine(this.loady());
 			// The touching player object is destroyed right away, before the level load runs.
-			Destroy(other.gameObject);
+			UnityEngine.Object.Destroy(other.gameObject);
 		}
 	}
 

@@ -1,12 +1,13 @@
+using System;
 using System.Collections;
 using UnityEngine;
 
 [System.Serializable]
 public class navmeshairshipsp : MonoBehaviour
 {
-	public NavMeshAgent agent;
+	public UnityEngine.NavMeshAgent agent;
 
-	public GameObject target;
+	public UnityEngine.GameObject target;
 
 	public Transform myt;
 
@@ -39,16 +40,16 @@ public class navmeshairshipsp : MonoBehaviour
 		this.able = true;
 		// Chases the object tagged "target", or the player on level 3; if neither exists,
 		// FixedUpdate throws.
-		this.target = GameObject.FindWithTag("target");
+		this.target = UnityEngine.GameObject.FindWithTag("target");
 		if (spmaster.level == 3)
 		{
-			this.target = GameObject.FindWithTag("Player");
+			this.target = UnityEngine.GameObject.FindWithTag("Player");
 		}
 		this.myt = this.transform;
 		// reset holds the same transform reference, not a snapshot of the starting position.
 		this.reset = this.transform;
 		this.agent = this.gameObject.GetComponent<NavMeshAgent>();
-		this.randy = Random.Range(-200, 200);
+		this.randy = UnityEngine.Random.Range(-200, 200);
 		this.taggy = this.gameObject.tag;
 	}
 
@@ -70,21 +71,21 @@ public class navmeshairshipsp : MonoBehaviour
 		this.die = true;
 		if (this.taggy == "4" && this.myt.position.x < 1500)
 		{
-			Vector3 position = this.transform.position;
+			UnityEngine.Vector3 position = this.transform.position;
 			position.x = 2867.22f;
 			this.transform.position = position;
 			this.die = false;
 		}
 		if (this.taggy == "3" && this.myt.position.x < 1500)
 		{
-			Vector3 position = this.transform.position;
+			UnityEngine.Vector3 position = this.transform.position;
 			position.x = 3100.22f;
 			this.transform.position = position;
 			this.die = false;
 		}
 		if (this.taggy == "2" && this.myt.position.x < 1500)
 		{
-			Vector3 position = this.transform.position;
+			UnityEngine.Vector3 position = this.transform.position;
 			position.x = 3500.22f;
 			this.transform.position = position;
 			this.die = false;
@@ -99,13 +100,13 @@ public class navmeshairshipsp : MonoBehaviour
 
 	public virtual void check()
 	{
-		this.target = GameObject.FindWithTag("Player");
+		this.target = UnityEngine.GameObject.FindWithTag("Player");
 	}
 
-	public virtual IEnumerator destro()
+	public virtual System.Collections.IEnumerator destro()
 	{
 		yield return null;
-		Destroy(this.gameObject);
+		UnityEngine.Object.Destroy(this.gameObject);
 	}
 
 	public virtual void Main()

@@ -1,12 +1,13 @@
+using System;
 using System.Collections;
 using UnityEngine;
 
 [System.Serializable]
 public class navmeshdragonsp : MonoBehaviour
 {
-	public NavMeshAgent agent;
+	public UnityEngine.NavMeshAgent agent;
 
-	public GameObject target;
+	public UnityEngine.GameObject target;
 
 	public Transform myt;
 
@@ -30,17 +31,17 @@ public class navmeshdragonsp : MonoBehaviour
 
 	public Transform reset;
 
-	public GameObject drag;
+	public UnityEngine.GameObject drag;
 
-	public GameObject torchaa;
+	public UnityEngine.GameObject torchaa;
 
 	public bool idle;
 
 	public bool fire;
 
-	public ParticleSystem fire1;
+	public UnityEngine.ParticleSystem fire1;
 
-	public ParticleSystem fire2;
+	public UnityEngine.ParticleSystem fire2;
 
 	public float dist;
 
@@ -57,15 +58,15 @@ public class navmeshdragonsp : MonoBehaviour
 	public virtual void Start()
 	{
 		this.able = true;
-		this.target = GameObject.FindWithTag("target");
+		this.target = UnityEngine.GameObject.FindWithTag("target");
 		if (spmaster.level == 3)
 		{
-			this.target = GameObject.FindWithTag("Player");
+			this.target = UnityEngine.GameObject.FindWithTag("Player");
 		}
 		this.myt = this.transform;
 		this.reset = this.transform;
 		this.agent = this.gameObject.GetComponent<NavMeshAgent>();
-		this.randy = Random.Range(-200, 200);
+		this.randy = UnityEngine.Random.Range(-200, 200);
 		this.taggy = this.gameObject.tag;
 		StartCoroutine(this.checkit());
 	}
@@ -98,30 +99,30 @@ public class navmeshdragonsp : MonoBehaviour
 		StartCoroutine(this.checkit());
 	}
 
-	public virtual IEnumerator killplane()
+	public virtual System.Collections.IEnumerator killplane()
 	{
-		yield return new WaitForSeconds(2);
+		yield return new UnityEngine.WaitForSeconds(2);
 		// The tag checks here have empty bodies, so nothing happens after the waits.
 		if (this.firecol.gameObject.tag == "enemymissile")
 		{
 		}
-		yield return new WaitForSeconds(4);
+		yield return new UnityEngine.WaitForSeconds(4);
 		if (this.firecol.gameObject.tag == "Untagged")
 		{
 		}
 	}
 
-	public virtual IEnumerator checkit()
+	public virtual System.Collections.IEnumerator checkit()
 	{
-		print("check");
+		UnityEngine.MonoBehaviour.print("check");
 		// Distance is sampled once per cycle, so the fire choice holds for the whole 7 second slow
 		// phase.
-		this.dist = Vector3.Distance(this.target.transform.position, this.transform.position);
+		this.dist = UnityEngine.Vector3.Distance(this.target.transform.position, this.transform.position);
 		// Within 450 units the dragon breathes fire; beyond 900 it idles; between the two it keeps
 		// flying.
 		if (this.dist <= 450)
 		{
-			print("fire!!!!!");
+			UnityEngine.MonoBehaviour.print("fire!!!!!");
 			this.fire = true;
 			this.fire1.Play();
 			this.fire2.Play();
@@ -131,11 +132,11 @@ public class navmeshdragonsp : MonoBehaviour
 		{
 			this.idle = true;
 		}
-		print("drag slow");
+		UnityEngine.MonoBehaviour.print("drag slow");
 		// Speed stays at lowspeed during the 7 second attack phase and returns to highspeed
 		// afterward.
 		this.agent.speed = this.lowspeed;
-		yield return new WaitForSeconds(7);
+		yield return new UnityEngine.WaitForSeconds(7);
 		this.audio.Play();
 		if (this.fire)
 		{
@@ -145,16 +146,16 @@ public class navmeshdragonsp : MonoBehaviour
 		this.idle = false;
 		this.fire = false;
 		this.agent.speed = this.highspeed;
-		yield return new WaitForSeconds(5);
+		yield return new UnityEngine.WaitForSeconds(5);
 		// Each cycle starts the next one, so the loop repeats every 12 seconds until the object is
 		// destroyed.
 		this.loopy();
 	}
 
-	public virtual IEnumerator destro()
+	public virtual System.Collections.IEnumerator destro()
 	{
 		yield return null;
-		Destroy(this.gameObject);
+		UnityEngine.Object.Destroy(this.gameObject);
 	}
 
 	public virtual void Main()

@@ -1,12 +1,13 @@
+using System;
 using System.Collections;
 using UnityEngine;
 
 [System.Serializable]
 public class navmeshfishsp : MonoBehaviour
 {
-	public NavMeshAgent agent;
+	public UnityEngine.NavMeshAgent agent;
 
-	public GameObject target;
+	public UnityEngine.GameObject target;
 
 	public Transform myt;
 
@@ -30,15 +31,15 @@ public class navmeshfishsp : MonoBehaviour
 
 	public Transform reset;
 
-	public GameObject drag;
+	public UnityEngine.GameObject drag;
 
 	public bool idle;
 
 	public bool fire;
 
-	public ParticleSystem fire1;
+	public UnityEngine.ParticleSystem fire1;
 
-	public ParticleSystem fire2;
+	public UnityEngine.ParticleSystem fire2;
 
 	public float dist;
 
@@ -56,15 +57,15 @@ public class navmeshfishsp : MonoBehaviour
 	{
 		this.able = true;
 		// Without a "target" object, and not on level 3, FixedUpdate throws on the missing target.
-		this.target = GameObject.FindWithTag("target");
+		this.target = UnityEngine.GameObject.FindWithTag("target");
 		if (spmaster.level == 3)
 		{
-			this.target = GameObject.FindWithTag("Player");
+			this.target = UnityEngine.GameObject.FindWithTag("Player");
 		}
 		this.myt = this.transform;
 		this.reset = this.transform;
 		this.agent = this.gameObject.GetComponent<NavMeshAgent>();
-		this.randy = Random.Range(-200, 200);
+		this.randy = UnityEngine.Random.Range(-200, 200);
 		this.taggy = this.gameObject.tag;
 		StartCoroutine(this.checkit());
 	}
@@ -82,13 +83,13 @@ public class navmeshfishsp : MonoBehaviour
 		StartCoroutine(this.checkit());
 	}
 
-	public virtual IEnumerator killplane()
+	public virtual System.Collections.IEnumerator killplane()
 	{
-		yield return new WaitForSeconds(2);
+		yield return new UnityEngine.WaitForSeconds(2);
 		if (this.firecol.gameObject.tag == "enemymissile")
 		{
 		}
-		yield return new WaitForSeconds(4);
+		yield return new UnityEngine.WaitForSeconds(4);
 		if (this.firecol.gameObject.tag == "Untagged")
 		{
 		}
@@ -97,9 +98,9 @@ public class navmeshfishsp : MonoBehaviour
 	/// <summary>
 	/// Unlike the dragons, fire is never set here, so the Stop calls below never run.
 	/// </summary>
-	public virtual IEnumerator checkit()
+	public virtual System.Collections.IEnumerator checkit()
 	{
-		this.dist = Vector3.Distance(this.target.transform.position, this.transform.position);
+		this.dist = UnityEngine.Vector3.Distance(this.target.transform.position, this.transform.position);
 		// Beyond 900 units idle is set, but no code here reads it for animation.
 		if (this.dist > 900)
 		{
@@ -107,7 +108,7 @@ public class navmeshfishsp : MonoBehaviour
 		}
 		// Speed alternates between lowspeed for 7 seconds and highspeed for 5, a 12 second cycle.
 		this.agent.speed = this.lowspeed;
-		yield return new WaitForSeconds(7);
+		yield return new UnityEngine.WaitForSeconds(7);
 		if (this.fire)
 		{
 			this.fire1.Stop();
@@ -116,15 +117,15 @@ public class navmeshfishsp : MonoBehaviour
 		this.idle = false;
 		this.fire = false;
 		this.agent.speed = this.highspeed;
-		yield return new WaitForSeconds(5);
+		yield return new UnityEngine.WaitForSeconds(5);
 		// Each cycle starts the next one and keeps going until the object is destroyed.
 		this.loopy();
 	}
 
-	public virtual IEnumerator destro()
+	public virtual System.Collections.IEnumerator destro()
 	{
 		yield return null;
-		Destroy(this.gameObject);
+		UnityEngine.Object.Destroy(this.gameObject);
 	}
 
 	public virtual void Main()

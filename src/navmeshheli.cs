@@ -1,12 +1,13 @@
+using System;
 using System.Collections;
 using UnityEngine;
 
 [System.Serializable]
 public class navmeshheli : MonoBehaviour
 {
-	public NavMeshAgent agent;
+	public UnityEngine.NavMeshAgent agent;
 
-	public GameObject target;
+	public UnityEngine.GameObject target;
 
 	public Transform myt;
 
@@ -30,23 +31,23 @@ public class navmeshheli : MonoBehaviour
 
 	public Transform reset;
 
-	public GameObject targettwo;
+	public UnityEngine.GameObject targettwo;
 
 	public virtual void Awake()
 	{
 		// The spawn point is fixed in Awake and overrides the position set in the scene.
-		this.transform.position = new Vector3(663.51f, -14.65f, -80.56f);
+		this.transform.position = new UnityEngine.Vector3(663.51f, -14.65f, -80.56f);
 	}
 
 	public virtual void Start()
 	{
 		this.able = true;
 		// The helicopter always chases the player at first; check may switch it later.
-		this.target = GameObject.FindWithTag("Player");
+		this.target = UnityEngine.GameObject.FindWithTag("Player");
 		this.myt = this.transform;
 		this.reset = this.transform;
 		this.agent = this.gameObject.GetComponent<NavMeshAgent>();
-		this.randy = Random.Range(-200, 200);
+		this.randy = UnityEngine.Random.Range(-200, 200);
 		this.taggy = this.gameObject.tag;
 	}
 
@@ -63,21 +64,21 @@ public class navmeshheli : MonoBehaviour
 		this.die = true;
 		if (this.taggy == "4" && this.myt.position.x < 1500)
 		{
-			Vector3 position = this.transform.position;
+			UnityEngine.Vector3 position = this.transform.position;
 			position.x = 2867.22f;
 			this.transform.position = position;
 			this.die = false;
 		}
 		if (this.taggy == "3" && this.myt.position.x < 1500)
 		{
-			Vector3 position = this.transform.position;
+			UnityEngine.Vector3 position = this.transform.position;
 			position.x = 3100.22f;
 			this.transform.position = position;
 			this.die = false;
 		}
 		if (this.taggy == "2" && this.myt.position.x < 1500)
 		{
-			Vector3 position = this.transform.position;
+			UnityEngine.Vector3 position = this.transform.position;
 			position.x = 3500.22f;
 			this.transform.position = position;
 			this.die = false;
@@ -91,14 +92,14 @@ public class navmeshheli : MonoBehaviour
 
 	public virtual void check()
 	{
-		this.target = GameObject.FindWithTag("Player");
+		this.target = UnityEngine.GameObject.FindWithTag("Player");
 		// FindWithTag returns one object with the tag, not necessarily the nearest.
-		this.targettwo = GameObject.FindWithTag("enemyplane");
+		this.targettwo = UnityEngine.GameObject.FindWithTag("enemyplane");
 		if (this.targettwo != null)
 		{
 			// Assumes a Player exists; without one this line throws.
-			this.dda = Vector3.Distance(this.target.transform.position, this.transform.position);
-			this.ddb = Vector3.Distance(this.targettwo.transform.position, this.transform.position);
+			this.dda = UnityEngine.Vector3.Distance(this.target.transform.position, this.transform.position);
+			this.ddb = UnityEngine.Vector3.Distance(this.targettwo.transform.position, this.transform.position);
 			// The enemy plane wins only if it is strictly closer; a tie keeps the player.
 			if (this.dda > this.ddb)
 			{
@@ -107,10 +108,10 @@ public class navmeshheli : MonoBehaviour
 		}
 	}
 
-	public virtual IEnumerator destro()
+	public virtual System.Collections.IEnumerator destro()
 	{
 		yield return null;
-		Destroy(this.gameObject);
+		UnityEngine.Object.Destroy(this.gameObject);
 	}
 
 	public virtual void Main()

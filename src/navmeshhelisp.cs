@@ -1,12 +1,13 @@
+using System;
 using System.Collections;
 using UnityEngine;
 
 [System.Serializable]
 public class navmeshhelisp : MonoBehaviour
 {
-	public NavMeshAgent agent;
+	public UnityEngine.NavMeshAgent agent;
 
-	public GameObject target;
+	public UnityEngine.GameObject target;
 
 	public Transform myt;
 
@@ -39,15 +40,15 @@ public class navmeshhelisp : MonoBehaviour
 	public virtual void Start()
 	{
 		this.able = true;
-		this.target = GameObject.FindWithTag("target");
+		this.target = UnityEngine.GameObject.FindWithTag("target");
 		if (spmaster.level == 3)
 		{
-			this.target = GameObject.FindWithTag("Player");
+			this.target = UnityEngine.GameObject.FindWithTag("Player");
 		}
 		this.myt = this.transform;
 		this.reset = this.transform;
 		this.agent = this.gameObject.GetComponent<NavMeshAgent>();
-		this.randy = Random.Range(-200, 200);
+		this.randy = UnityEngine.Random.Range(-200, 200);
 		this.taggy = this.gameObject.tag;
 		// Two calls stack: speed is 1.5 times the start value after 60 seconds and 2.25 times
 		// after 120.
@@ -70,21 +71,21 @@ public class navmeshhelisp : MonoBehaviour
 		// helicopter is removed.
 		if (this.taggy == "4" && this.myt.position.x < 1500)
 		{
-			Vector3 position = this.transform.position;
+			UnityEngine.Vector3 position = this.transform.position;
 			position.x = 2867.22f;
 			this.transform.position = position;
 			this.die = false;
 		}
 		if (this.taggy == "3" && this.myt.position.x < 1500)
 		{
-			Vector3 position = this.transform.position;
+			UnityEngine.Vector3 position = this.transform.position;
 			position.x = 3100.22f;
 			this.transform.position = position;
 			this.die = false;
 		}
 		if (this.taggy == "2" && this.myt.position.x < 1500)
 		{
-			Vector3 position = this.transform.position;
+			UnityEngine.Vector3 position = this.transform.position;
 			position.x = 3500.22f;
 			this.transform.position = position;
 			this.die = false;
@@ -105,14 +106,14 @@ public class navmeshhelisp : MonoBehaviour
 	public virtual void check()
 	{
 		// Switches the chase target from the "target" object to the player.
-		this.target = GameObject.FindWithTag("Player");
+		this.target = UnityEngine.GameObject.FindWithTag("Player");
 	}
 
-	public virtual IEnumerator destro()
+	public virtual System.Collections.IEnumerator destro()
 	{
 		// Destruction waits one frame.
 		yield return null;
-		Destroy(this.gameObject);
+		UnityEngine.Object.Destroy(this.gameObject);
 	}
 
 	public virtual void Main()
